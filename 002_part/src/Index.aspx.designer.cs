@@ -1,0 +1,18 @@
+public partial class Index
+{
+    protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    protected new global::System.Web.Profile.DefaultProfile Profile
+    {
+        get
+        {
+            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
+        }
+    }
+    protected global::ASP.global_asax ApplicationInstance
+    {
+        get
+        {
+            return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
+        }
+    }
+}

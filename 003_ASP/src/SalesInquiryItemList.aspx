@@ -1,0 +1,70 @@
+<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeFile="SalesInquiryItemList.aspx.cs" Inherits="web_SalesInquiryItemList" %>
+
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
+    <style>
+        .flex-child:first-child {
+            margin-right: 5px;
+            margin-left: 10px;
+        }
+
+    </style>
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder2" runat="Server">
+    <a href="#" id="linkBackPress" runat="server" style="color: #ffffff;"></a>
+    <asp:TextBox ID="txtSearch" runat="server" CssClass="form-control txtSearchC"></asp:TextBox>
+                    <a class="search-trigger-btn ss_a_Search" href="#">
+                        <asp:Image ImageUrl="images/search.png" CssClass="imgSearch" ID="imgSearch" runat="server" />
+                    </a>
+                </div>
+
+            </div>
+            <!-- # Header Two Layout End-->
+        </div>
+
+    </div>
+    <asp:PlaceHolder ID="phDesign1" runat="server">
+        <div class="page-content-wrapper py-3 phDesign1">
+            <div class="container container_ss">
+                <ul id="ulDesign1" runat="server" class="list-group ulDesign1">
+                    <asp:Repeater ID="rptrDesign1" runat="server">
+                        <ItemTemplate>
+                            <li class="list-group-item row" onclick='window.location="SalesInquiryDetailAddEdit.aspx?screencode=q_sili_e&key=<%#: HttpUtility.UrlEncode(Convert.ToString(Eval("pk"))) %>&type=EditItem&ItemCode=<%#: HttpUtility.UrlEncode(Convert.ToString(Eval("SalesItemCode"))) %>"'>
+                                <div>
+                                    <div class="flex-container ss_row1">
+                                        <div class="flex-child left">
+                                            <span class="ss_row_title ss_search1"><%#: Eval("SalesItemCode") %></span>
+                                        </div>
+                                        <div class="flex-child right ss_search1">
+                                            <%#: Eval("Quantity") %>
+                                        </div>
+                                    </div>
+                                    <div class="flex-container ss_row2">
+                                        <div class="flex-child left ss_search1">
+                                            <%#: Eval("SalesItemName") %>
+                                        </div>
+                                        <div class="flex-child right ss_search1">
+                                            <%#: Eval("UOM") %>
+                                        </div>
+                                    </div>
+                                    <div class="flex-container ss_row3">
+                                        <div class="flex-child left ss_search1">
+                                        </div>
+                                        <div class="flex-child right ss_search1">
+                                            <%#: Eval("Action") %>
+                                        </div>
+                                    </div>
+                                </div>
+                            </li>
+                        </ItemTemplate>
+                    </asp:Repeater>
+                </ul>
+            </div>
+        </div>
+    </asp:PlaceHolder>
+</asp:Content>
+<asp:Content ID="Content3" ContentPlaceHolderID="ContentPlaceHolder3" runat="Server">
+
+  
+
+    
+</asp:Content>

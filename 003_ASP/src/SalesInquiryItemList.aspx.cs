@@ -1,0 +1,48 @@
+using Lib.Web;
+using DrariFen.Lib;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+public partial class web_SalesInquiryItemList : Web_page1
+{
+    public DataTable dtScreen = new DataTable();
+    
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        linkBackPress.HRef = "SalesInquiryHeaderAddEdit.aspx?screencode=q_sih_e&key=" + Request.Params["key"];
+        
+        List<Web_SalesInquiryModelItem> list1 = new List<Web_SalesInquiryModelItem>();
+        list1 = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
+
+        DataTable dtd = new DataTable();
+        dtd.Columns.Add("SalesItemCodeName", typeof(string));
+        dtd.Columns.Add("SalesItemCode", typeof(string));
+        dtd.Columns.Add("SalesItemName", typeof(string));
+        dtd.Columns.Add("key", typeof(string));
+        dtd.Columns.Add("pk", typeof(string));
+        dtd.Columns.Add("ref", typeof(string));
+        dtd.Columns.Add("Quantity", typeof(float));
+        dtd.Columns.Add("UOM", typeof(string));
+        dtd.Columns.Add("Action", typeof(string));
+        dtd.Columns.Add("Remarks", typeof(string));
+
+        
+        if (list1 != null)
+        {
+            for (var i = 0; i < list1.Count; i++)
+            {
+                dtd.Rows.Add(list1[i].SalesItemCodeName, list1[i].SalesItemCode, list1[i].SalesItemName, list1[i].key, list1[i].pk, list1[i].reference, list1[i].Quantity, list1[i].UOM, list1[i].Action, list1[i].Remarks);
+                dtd.AcceptChanges();
+            }
+
+            rptrDesign1.DataSource = dtd;
+            rptrDesign1.DataBind();
+        }
+    }
+}
