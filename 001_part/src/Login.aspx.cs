@@ -24,7 +24,7 @@ public class web_Login : System.Web.UI.Page
             string usercode, password;
 
             usercode = Request.Cookies["usercode"].Value;
-            password = RaldeDor.CryptUtil.Encrypt(Request.Cookies["password"].Value, Request.Cookies["password"].Value.Length);
+            password = MobileAPI.Encrypt(Request.Cookies["password"].Value, Request.Cookies["password"].Value.Length);
 
             string sqlText = "SELECT * FROM UserMst WHERE code = @Usercode AND Password = @Password";
             List<SqlParameter> sqlParam = new List<SqlParameter>()
@@ -55,7 +55,7 @@ public class web_Login : System.Web.UI.Page
     protected void btnLogin_Click(object sender, EventArgs e)
     {
         string usercode = txtUserName.Text;
-        string password = RaldeDor.CryptUtil.Encrypt(txtPassword.Text, txtPassword.Text.Length);
+        string password = MobileAPI.Encrypt(txtPassword.Text, txtPassword.Text.Length);
 
         string sqlText = "SELECT * FROM UserMst WHERE code = @Usercode AND Password = @Password";
         List<SqlParameter> sqlParam = new List<SqlParameter>()

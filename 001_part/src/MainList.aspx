@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="MainList.aspx.cs" Inherits="web_MainList" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="MainList.aspx.cs" Inherits="web_MainList" %>
 
 <!DOCTYPE html>
 <html>
@@ -49,33 +49,33 @@
                             <ItemTemplate>
                                 
                                 
-                                <li class="list-group-item row" onclick='<%#: Eval("ref").ToString() == "" ? "" : "window.location=\"MainList.aspx?screencode=" + HttpUtility.UrlEncode(Eval("ref").ToString()) + "&key=" + HttpUtility.UrlEncode(Eval("key").ToString()) + "\";" %>'>
+                                <li class="list-group-item row" onclick='<%# HttpUtility.HtmlEncode(Eval("ref").ToString() == "" ? "" : "window.location=\"MainList.aspx?screencode=" + HttpUtility.UrlEncode(Eval("ref").ToString()) + "&key=" + HttpUtility.UrlEncode(Eval("key").ToString()) + "\";") %>'>
                                     <div>
                                         <div class="img-wrap">
-                                            <img class="DesignImg" style='<%# Eval("icon").ToString() == "" ? "display:none;" : "" %>' src='<%#: "ssicons/ic_" + Eval("icon") + ".png" %>' />
+                                            <img class="DesignImg" style='<%# Eval("icon").ToString() == "" ? "display:none;" : "" %>' src='<%# HttpUtility.HtmlEncode("ssicons/ic_" + Eval("icon") + ".png") %>' />
                                         </div>
                                         <div class="flex-container ss_row1">
                                             <div class="flex-child left">
-                                                <span class="ss_row_title ss_search1"><%#: Eval("d1") %></span>
+                                                <span class="ss_row_title ss_search1"><%# HttpUtility.HtmlEncode(Eval("d1")) %></span>
                                             </div>
                                             <div class="flex-child right ss_search1">
-                                                <%#: Eval("d4") %>
+                                                <%# HttpUtility.HtmlEncode(Eval("d4")) %>
                                             </div>
                                         </div>
                                         <div class="flex-container ss_row2">
                                             <div class="flex-child left ss_search1">
-                                                <%#: Eval("d2") %>
+                                                <%# HttpUtility.HtmlEncode(Eval("d2")) %>
                                             </div>
                                             <div class="flex-child right ss_search1">
-                                                <%#: Eval("d5") %>
+                                                <%# HttpUtility.HtmlEncode(Eval("d5")) %>
                                             </div>
                                         </div>
                                         <div class="flex-container ss_row3">
                                             <div class="flex-child left ss_search1">
-                                                <%#: Eval("d3") %>
+                                                <%# HttpUtility.HtmlEncode(Eval("d3")) %>
                                             </div>
                                             <div class="flex-child right ss_search1">
-                                                <%#: Eval("d6") %>
+                                                <%# HttpUtility.HtmlEncode(Eval("d6")) %>
                                             </div>
                                         </div>
                                     </div>
@@ -94,22 +94,22 @@
                         <asp:Repeater ID="rptrDesign2" runat="server">
                             <ItemTemplate>
                                 
-                                <li class="list-group-item row" onclick='<%#: Eval("ref").ToString() == "" ? "" : "window.location=\"MainList.aspx?screencode=" + HttpUtility.UrlEncode(Eval("ref").ToString()) + "&key=" + HttpUtility.UrlEncode(Eval("key").ToString()) + "\";" %>'>
+                                <li class="list-group-item row" onclick='<%# HttpUtility.HtmlEncode(Eval("ref").ToString() == "" ? "" : "window.location=\"MainList.aspx?screencode=" + HttpUtility.UrlEncode(Eval("ref").ToString()) + "&key=" + HttpUtility.UrlEncode(Eval("key").ToString()) + "\";") %>'>
                                     <div>
                                         <div style="float: left; width: 90%">
                                             <div class="flex-container">
                                                 <div class="flex-child left">
-                                                    <span class="ss_row_title ss_design_row_span1"><%#: Eval("d1") %></span>
+                                                    <span class="ss_row_title ss_design_row_span1"><%# HttpUtility.HtmlEncode(Eval("d1")) %></span>
                                                 </div>
                                             </div>
                                             <div class="flex-container">
                                                 <div class="flex-child left">
-                                                    <span class="ss_row_title ss_design_row_span2"><%#: Eval("d2") %></span>
+                                                    <span class="ss_row_title ss_design_row_span2"><%# HttpUtility.HtmlEncode(Eval("d2")) %></span>
                                                 </div>
                                             </div>
                                         </div>
 
-                                        <img class="DesignImg" style='visibility: <%# Eval("icon").ToString() == "" ? "hidden" : "visible" %>' src='<%#: "ssicons/ic_" + Eval("icon") + ".png" %>' />
+                                        <img class="DesignImg" style='visibility: <%# Eval("icon").ToString() == "" ? "hidden" : "visible" %>' src='<%# HttpUtility.HtmlEncode("ssicons/ic_" + Eval("icon") + ".png") %>' />
                                     </div>
                                 </li>
                             </ItemTemplate>

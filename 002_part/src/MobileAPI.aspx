@@ -1,1 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="MobileAPI.aspx.cs" Inherits="MobileAPI" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="MobileAPI.aspx.cs" Inherits="MobileAPI" %>

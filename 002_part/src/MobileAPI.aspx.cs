@@ -7,9 +7,15 @@ using System.Web.UI.WebControls;
 using DrariFen.Lib;
 using System.Data.SqlClient;
 using System.Data;
+using System.Web.Security;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.Services;
+using System.Web.Script.Serialization;
 
 public partial class MobileAPI : System.Web.UI.Page
 {
+	//-------------بسم الله الرحمن الرحيم------------------
     protected void Page_Load(object sender, EventArgs e)
     {
         try

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ScreenDetail.aspx.cs" Inherits="ScreenDetail" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ScreenDetail.aspx.cs" Inherits="ScreenDetail" %>
 
 <!DOCTYPE html>
 

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="tryjson.aspx.cs" Inherits="tryjson" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="tryjson.aspx.cs" Inherits="tryjson" %>
 
 <!DOCTYPE html>
 

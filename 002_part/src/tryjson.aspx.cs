@@ -13,7 +13,7 @@ public partial class tryjson : System.Web.UI.Page
     {
 
 
-        SqlConnection sqlConnection = new SqlConnection(@"Data Source=(LocalDB)\MSSQLLocalDB;AttachDbFilename=""|DataDirectory|ERPDB1.mdf"";Integrated Security=True");
+        SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr());
         string sql = "SELECT * FROM Screen";
         SqlCommand cmd = new SqlCommand(sql, sqlConnection);
 

@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeFile="ClientVisit.aspx.cs" Inherits="web_ClientVisit" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeBehind="ClientVisit.aspx.cs" Inherits="web_ClientVisit" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 </asp:Content>

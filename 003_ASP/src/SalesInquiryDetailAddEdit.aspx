@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeFile="SalesInquiryDetailAddEdit.aspx.cs" Inherits="web_SalesInquiryDetailAddEdit" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeBehind="SalesInquiryDetailAddEdit.aspx.cs" Inherits="web_SalesInquiryDetailAddEdit" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
 

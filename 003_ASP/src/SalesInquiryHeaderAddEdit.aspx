@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeFile="SalesInquiryHeaderAddEdit.aspx.cs" Inherits="web_SalesInquiryHeaderAddEdit" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeBehind="SalesInquiryHeaderAddEdit.aspx.cs" Inherits="web_SalesInquiryHeaderAddEdit" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <style>

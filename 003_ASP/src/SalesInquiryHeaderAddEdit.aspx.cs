@@ -1,4 +1,3 @@
-using DrariFen.Admin;
 using DrariFen.Lib;
 using System;
 using System.Collections.Generic;
@@ -8,6 +7,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using System.Web.Profile;
 
 public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.IRequiresSessionState
 {
@@ -37,6 +37,15 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
     {
         if (!IsPostBack)
         {
+            // A missing "q" parameter gives null, which falls through to the new-inquiry branch.
+            string qrystr = Request.QueryString["q"];
+            if (qrystr != "edit" && qrystr != "delete")
+            {
+                txtDocumentStatus.Text = "Open";
+                // Day-first format, e.g. 5 March 2024 becomes "05/03/2024"; any parsing of
+                // txtDocDate must use the same pattern.
+                txtDocDate.Text = DateTime.Now.ToString("dd/MM/yyyy");
+            }
             linkBackPress.HRef = "MainList?screencode=s8&key=";
             if (Request.Params["screencode"] != null && Request.Params["key"] != null)
             {

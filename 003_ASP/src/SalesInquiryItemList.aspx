@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeFile="SalesInquiryItemList.aspx.cs" Inherits="web_SalesInquiryItemList" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeBehind="SalesInquiryItemList.aspx.cs" Inherits="web_SalesInquiryItemList" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
     <style>
@@ -28,29 +28,29 @@
                 <ul id="ulDesign1" runat="server" class="list-group ulDesign1">
                     <asp:Repeater ID="rptrDesign1" runat="server">
                         <ItemTemplate>
-                            <li class="list-group-item row" onclick='window.location="SalesInquiryDetailAddEdit.aspx?screencode=q_sili_e&key=<%#: HttpUtility.UrlEncode(Convert.ToString(Eval("pk"))) %>&type=EditItem&ItemCode=<%#: HttpUtility.UrlEncode(Convert.ToString(Eval("SalesItemCode"))) %>"'>
+                            <li class="list-group-item row" onclick='window.location="SalesInquiryDetailAddEdit.aspx?screencode=q_sili_e&key=<%# HttpUtility.HtmlEncode(HttpUtility.UrlEncode(Convert.ToString(Eval("pk")))) %>&type=EditItem&ItemCode=<%# HttpUtility.HtmlEncode(HttpUtility.UrlEncode(Convert.ToString(Eval("SalesItemCode")))) %>"'>
                                 <div>
                                     <div class="flex-container ss_row1">
                                         <div class="flex-child left">
-                                            <span class="ss_row_title ss_search1"><%#: Eval("SalesItemCode") %></span>
+                                            <span class="ss_row_title ss_search1"><%# HttpUtility.HtmlEncode(Eval("SalesItemCode")) %></span>
                                         </div>
                                         <div class="flex-child right ss_search1">
-                                            <%#: Eval("Quantity") %>
+                                            <%# HttpUtility.HtmlEncode(Eval("Quantity")) %>
                                         </div>
                                     </div>
                                     <div class="flex-container ss_row2">
                                         <div class="flex-child left ss_search1">
-                                            <%#: Eval("SalesItemName") %>
+                                            <%# HttpUtility.HtmlEncode(Eval("SalesItemName")) %>
                                         </div>
                                         <div class="flex-child right ss_search1">
-                                            <%#: Eval("UOM") %>
+                                            <%# HttpUtility.HtmlEncode(Eval("UOM")) %>
                                         </div>
                                     </div>
                                     <div class="flex-container ss_row3">
                                         <div class="flex-child left ss_search1">
                                         </div>
                                         <div class="flex-child right ss_search1">
-                                            <%#: Eval("Action") %>
+                                            <%# HttpUtility.HtmlEncode(Eval("Action")) %>
                                         </div>
                                     </div>
                                 </div>
@@ -63,6 +63,7 @@
     </asp:PlaceHolder>
 </asp:Content>
 <asp:Content ID="Content3" ContentPlaceHolderID="ContentPlaceHolder3" runat="Server">
+    <a href="SalesInquiryDetailAddEdit.aspx?screencode=q_sili_e&key=&type=newItem">Add Item</a>
 
   
 

@@ -1,4 +1,3 @@
-using Lib.Web;
 using DrariFen.Lib;
 using System;
 using System.Collections.Generic;
