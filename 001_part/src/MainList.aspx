@@ -6,6 +6,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
         <a href="Logout.aspx" runat="server">Logout</a>
                         <div class="back-button" id="dvBackBtn" runat="server">
                             

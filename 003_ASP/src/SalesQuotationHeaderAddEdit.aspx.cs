@@ -283,7 +283,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
     {
         if (CommonUtility.StringToFloatDefault(txtDiscountPer.Text) > 100 || CommonUtility.StringToFloatDefault(txtDiscountPer.Text) < 0)
         {
-            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"Invalid Input \n Enter between 0-100.\")", true);
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"Invalid Input \\n Enter between 0-100.\")", true);
         }
         else
         {
