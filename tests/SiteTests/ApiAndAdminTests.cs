@@ -24,12 +24,13 @@ public class ApiAndAdminTests
     }
 
     [Fact]
-    public void MobileApiAnswersMissingParametersAndUnknownMethods()
+    public void MobileApiAnswersMissingParametersUnknownMethodsAndFailures()
     {
         Assert.Equal("{\"responsecode\":\"3\"}", new Browser(site.BaseUrl).Get("MobileAPI.aspx?method=mlogin&usercode=admin").Html);
         Assert.Equal("2", Code(Api("method=sendmail")));
         Assert.Equal("3", Code(Api("method=getscreen&screencode=s1")));
         Assert.Equal("3", Code(Api("method=getscreen&screencode=nosuch&key=")));
+        Assert.Equal("4", Code(Api("method=salesinquiryentry&SIHeader=SI&SIItemList=x")));
     }
 
     [Fact]
