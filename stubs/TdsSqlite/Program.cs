@@ -100,7 +100,7 @@ class TdsSession
         {
             stream.ReadExactly(header);
             type = header[0];
-            reset |= (header[1] & 0x18) != 0;
+            reset |= (header[1] & 0x08) != 0;
             var part = new byte[((header[2] << 8) | header[3]) - 8];
             stream.ReadExactly(part);
             body.Write(part);
