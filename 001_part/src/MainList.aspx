@@ -3,6 +3,13 @@
 <!DOCTYPE html>
 <html>
 <head>
+    <script type="text/javascript">
+        function setCookie(name, value, days) {
+            var d = new Date();
+            d.setTime(d.getTime() + days * 24 * 60 * 60 * 1000);
+            document.cookie = name + "=" + value + "; expires=" + d.toUTCString();
+        }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -64,7 +64,9 @@ public class WebTests
     {
         var b = LoggedIn(site);
         Assert.Contains("key=SI-1", b.Get("web/MainList?screencode=s11&key=").Html.Replace("&amp;", "&"));
-        Assert.Contains("window.history.go(-2)", b.Get("web/MainList.aspx?screencode=a_sih&key=SI-1").Html);
+        var approved = b.Get("web/MainList.aspx?screencode=a_sih&key=SI-1").Html;
+        Assert.Contains("window.history.go(-2)", approved);
+        Assert.Contains("function setCookie(", approved);
         Assert.DoesNotContain("key=SI-1", b.Get("web/MainList?screencode=s11&key=").Html.Replace("&amp;", "&"));
     }
 
