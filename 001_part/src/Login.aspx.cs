@@ -24,7 +24,8 @@ public class web_Login : System.Web.UI.Page
             string usercode, password;
 
             usercode = Request.Cookies["usercode"].Value;
-            password = MobileAPI.Encrypt(Request.Cookies["password"].Value, Request.Cookies["password"].Value.Length);
+            FormsAuthenticationTicket ticket = Web_page1.LoginTicket(Request);
+            password = ticket != null && ticket.Name == usercode ? ticket.UserData : "";
 
             string sqlText = "SELECT * FROM UserMst WHERE code = @Usercode AND Password = @Password";
             List<SqlParameter> sqlParam = new List<SqlParameter>()
@@ -76,7 +77,8 @@ public class web_Login : System.Web.UI.Page
             cookieUser.Expires = DateTime.Today.AddYears(10);
             Response.Cookies.Add(cookieUser);
 
-            HttpCookie cookiePass = new HttpCookie("password", txtPassword.Text);
+            // The password cookie keeps a ticket encrypted with the machine key, not the password itself.
+            HttpCookie cookiePass = new HttpCookie("password", FormsAuthentication.Encrypt(new FormsAuthenticationTicket(1, usercode, DateTime.Now, DateTime.Today.AddYears(10), true, password)));
             cookiePass.Expires = DateTime.Today.AddYears(10);
             Response.Cookies.Add(cookiePass);
 

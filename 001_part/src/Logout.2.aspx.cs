@@ -44,13 +44,13 @@ public partial class web_Logout : System.Web.UI.Page
 
             
 
-            for (int i = 0; i < Response.Cookies.Count; i++)
+            for (int i = 0; i < Request.Cookies.Count; i++)
             {
-                if (Response.Cookies[i].Name.StartsWith("selectedKeys"))
+                if (Request.Cookies[i].Name.StartsWith("selectedKeys"))
                 {
-                    this.Request.Cookies[i].Value = "";
+                    Response.Cookies[Request.Cookies[i].Name].Value = "";
 
-                    this.Request.Cookies[i].Expires = DateTime.Now.AddDays(-1);
+                    Response.Cookies[Request.Cookies[i].Name].Expires = DateTime.Now.AddDays(-1);
                 }
             }
 

@@ -107,11 +107,13 @@ public partial class web_MainList : System.Web.UI.Page
 
     protected void back_btn_Click(object sender, EventArgs e)
     {
-        // Screens 1000 and 1001, or a missing screen code, emit the script that expires the
-        // ss_refresh cookie.
+        // Screens 1000 and 1001, or a missing screen code, expire the ss_refresh cookie. The redirect
+        // below means the placeholder's script never renders, so the redirect itself expires it.
         if (Request.QueryString["screencode"] == "1000" || Request.QueryString["screencode"] == "1001" || String.IsNullOrEmpty(Request.QueryString["screencode"]))
         {
             phRemvoeCookie.Visible = true;
+            Response.Cookies["ss_refresh"].Path = Request.Path.Substring(0, Request.Path.LastIndexOf('/'));
+            Response.Cookies["ss_refresh"].Expires = DateTime.Now.AddDays(-10);
         }
 
         if (Request.QueryString["key"] != "")

@@ -193,9 +193,10 @@ public class web_MainList : Web_page1
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                phToast.Visible = true;
+                lblMsg.Text = HttpUtility.HtmlEncode(ex.Message);
             }
         }
         else
