@@ -122,40 +122,42 @@ public partial class MobileAPI : System.Web.UI.Page
                         new SqlParameter("@usercode", Request.Params["usercode"])
                     };
 
-                    SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr());
-                    SqlCommand cmd = new SqlCommand(datasql, sqlConnection);
-                    cmd.Parameters.AddRange(sqlParameters.ToArray());
-                    sqlConnection.Open();
-
-                    if (dt.Rows[0]["ItemDesign"].ToString() == "1" || dt.Rows[0]["ItemDesign"].ToString() == "2" || dt.Rows[0]["ItemDesign"].ToString() == "4")
+                    using (SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr()))
                     {
-                        SqlDataReader reader = cmd.ExecuteReader();
-                        if (reader.HasRows)
+                        SqlCommand cmd = new SqlCommand(datasql, sqlConnection);
+                        cmd.Parameters.AddRange(sqlParameters.ToArray());
+                        sqlConnection.Open();
+
+                        if (dt.Rows[0]["ItemDesign"].ToString() == "1" || dt.Rows[0]["ItemDesign"].ToString() == "2" || dt.Rows[0]["ItemDesign"].ToString() == "4")
                         {
-                            while (reader.Read())
+                            SqlDataReader reader = cmd.ExecuteReader();
+                            if (reader.HasRows)
                             {
-                                Dictionary<string, object> row = new Dictionary< string, object>();
-                                for (int i = 0; i < reader.FieldCount; i++)
+                                while (reader.Read())
                                 {
-                                    if (reader[i].GetType() == typeof(DateTime))
+                                    Dictionary<string, object> row = new Dictionary< string, object>();
+                                    for (int i = 0; i < reader.FieldCount; i++)
                                     {
-                                        row.Add(reader.GetName(i), reader[i] != DBNull.Value ? Convert.ToDateTime(reader[i]).ToString("yyyy-MM-ddTHH:mm:ss") : "");
+                                        if (reader[i].GetType() == typeof(DateTime))
+                                        {
+                                            row.Add(reader.GetName(i), reader[i] != DBNull.Value ? Convert.ToDateTime(reader[i]).ToString("yyyy-MM-ddTHH:mm:ss") : "");
+                                        }
+                                        else
+                                        {
+                                            row.Add(reader.GetName(i), reader[i] != DBNull.Value ? reader[i] : "");
+                                        }
                                     }
-                                    else
-                                    {
-                                        row.Add(reader.GetName(i), reader[i] != DBNull.Value ? reader[i] : "");
-                                    }
+                                    rows.Add(row);
                                 }
-                                rows.Add(row);
                             }
                         }
-                    }
-                    else if (dt.Rows[0]["ItemDesign"].ToString() == "3")
-                    {
-                        SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(cmd);
-                        DataTable dataTable = new DataTable();
-                        sqlDataAdapter.Fill(dataTable);
-                        htmlstr = DataTableToHTML(dataTable).Replace("\"", "&quot;");
+                        else if (dt.Rows[0]["ItemDesign"].ToString() == "3")
+                        {
+                            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(cmd);
+                            DataTable dataTable = new DataTable();
+                            sqlDataAdapter.Fill(dataTable);
+                            htmlstr = DataTableToHTML(dataTable).Replace("\"", "&quot;");
+                        }
                     }
                 }
 
@@ -165,7 +167,7 @@ public partial class MobileAPI : System.Web.UI.Page
                 string _screen = DataTabletoJSON(dt);
                 System.Web.Script.Serialization.JavaScriptSerializer jsSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 string _data = jsSerializer.Serialize(rows);
-                Response.Write("{\"responsecode\":\"1\", \"screen\": " + _screen + ", \"data\":" + _data + ", \"html\":\""+htmlstr.Replace("\r\n"," ")+"\"}");
+                Response.Write("{\"responsecode\":\"1\", \"screen\": " + _screen + ", \"data\":" + _data + ", \"html\":" + jsSerializer.Serialize(htmlstr.Replace("\r\n"," ")) + "}");
                 return;
             }
             else
@@ -220,34 +222,37 @@ public partial class MobileAPI : System.Web.UI.Page
                         new SqlParameter("@usercode", Request.Params["usercode"])
                     };
 
-                    SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr());
-                    SqlCommand cmd = new SqlCommand(datasql, sqlConnection);
-                    cmd.Parameters.AddRange(sqlParameters.ToArray());
-                    sqlConnection.Open();
-                    SqlDataReader reader = cmd.ExecuteReader();
-
-                    for (int i=0; reader.HasRows; i++)
+                    using (SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr()))
                     {
+                        SqlCommand cmd = new SqlCommand(datasql, sqlConnection);
+                        cmd.Parameters.AddRange(sqlParameters.ToArray());
+                        sqlConnection.Open();
+                        SqlDataReader reader = cmd.ExecuteReader();
 
-                        while (reader.Read())
+                        bool nextResult = true;
+                        for (int i=0; nextResult; i++)
                         {
-                            Dictionary<string, object> row = new Dictionary< string, object>();
-                            for (int j = 0; j < reader.FieldCount; j++)
+
+                            while (reader.Read())
                             {
-                                if (reader[j].GetType() == typeof(DateTime))
+                                Dictionary<string, object> row = new Dictionary< string, object>();
+                                for (int j = 0; j < reader.FieldCount; j++)
                                 {
-                                    row.Add(reader.GetName(j), reader[j] != DBNull.Value ? Convert.ToDateTime(reader[j]).ToString("yyyy-MM-ddTHH:mm:ss") : "");
+                                    if (reader[j].GetType() == typeof(DateTime))
+                                    {
+                                        row.Add(reader.GetName(j), reader[j] != DBNull.Value ? Convert.ToDateTime(reader[j]).ToString("yyyy-MM-ddTHH:mm:ss") : "");
+                                    }
+                                    else
+                                    {
+                                        row.Add(reader.GetName(j), reader[j] != DBNull.Value ? reader[j] : "");
+                                    }
                                 }
-                                else
-                                {
-                                    row.Add(reader.GetName(j), reader[j] != DBNull.Value ? reader[j] : "");
-                                }
+                                rows.Add(row);
                             }
-                            rows.Add(row);
+                            mulrows.Add(rows);
+                            rows = new List<Dictionary<string, object>>();
+                            nextResult = reader.NextResult();
                         }
-                        mulrows.Add(rows);
-                        rows = new List<Dictionary<string, object>>();
-                        reader.NextResult();
                     }
                 }
 
@@ -312,13 +317,15 @@ public partial class MobileAPI : System.Web.UI.Page
                         new SqlParameter("@usercode", Request.Params["usercode"])
                     };
 
-                    SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr());
-                    SqlCommand cmd = new SqlCommand(datasql, sqlConnection);
-                    cmd.Parameters.AddRange(sqlParameters.ToArray());
-                    SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(cmd);
-                    sqlConnection.Open();
+                    using (SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr()))
+                    {
+                        SqlCommand cmd = new SqlCommand(datasql, sqlConnection);
+                        cmd.Parameters.AddRange(sqlParameters.ToArray());
+                        SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(cmd);
+                        sqlConnection.Open();
 
-                    sqlDataAdapter.Fill(dtst);
+                        sqlDataAdapter.Fill(dtst);
+                    }
                 }
 
                 dt.Columns.RemoveAt(dt.Columns["TitleQuery"].Ordinal);
@@ -467,6 +474,8 @@ public partial class MobileAPI : System.Web.UI.Page
                         sqlTransaction.Rollback();
                         sqlConnection.Close();
                     }
+                    Response.Write("{\"responsecode\":\"4\"}");
+                    return;
                 }
                 finally
                 {
@@ -521,14 +530,14 @@ public partial class MobileAPI : System.Web.UI.Page
         //add header row
         html += "<tr>";
         for (int i = 0; i < dt.Columns.Count; i++)
-            html += "<th>" + dt.Columns[i].ColumnName + "</th>";
+            html += "<th>" + HttpUtility.HtmlEncode(dt.Columns[i].ColumnName) + "</th>";
         html += "</tr>";
         //add rows
         for (int i = 0; i < dt.Rows.Count; i++)
         {
             html += "<tr>";
             for (int j = 0; j < dt.Columns.Count; j++)
-                html += "<td>" + dt.Rows[i][j].ToString() + "</td>";
+                html += "<td>" + HttpUtility.HtmlEncode(dt.Rows[i][j].ToString()) + "</td>";
             html += "</tr>";
         }
         html += "</table>";

@@ -28,7 +28,10 @@ public partial class ScreenDetail : System.Web.UI.Page
             };
 
             DataTable dt = DBHelper.ExecuteSqlDataTable(sql, false, sqlParameters);
-
+            if (dt.Rows.Count == 0)
+            {
+                Response.Redirect("ScreenMaster.aspx");
+            }
             txtScreenID.Text = Request.QueryString["ID"];
             txtScreenCode.Text = dt.Rows[0]["ScreenCode"].ToString();
             txtTitle.Text = dt.Rows[0]["Title"].ToString();

@@ -10,9 +10,16 @@ using System.Data.SqlClient;
 
 public partial class ScreenMaster : System.Web.UI.Page
 {
+    /// <summary>
+    /// GridView1 binds itself through SqlDataSource1 declaratively; Page_Load only checks the admin code,
+    /// which a visit without it (ScreenDetail's redirect after a save) keeps from the session.
+    /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
-        Session["admincode"] = Request.QueryString["admincode"];
+        if (Request.QueryString["admincode"] != null)
+        {
+            Session["admincode"] = Request.QueryString["admincode"];
+        }
         if (Convert.ToString(Session["admincode"]) != @System.Configuration.ConfigurationManager.AppSettings["admincode"])
         {
             Response.Redirect("Index.aspx");

@@ -15,36 +15,39 @@ public partial class tryjson : System.Web.UI.Page
 
         SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr());
         string sql = "SELECT * FROM Screen";
-        SqlCommand cmd = new SqlCommand(sql, sqlConnection);
-
-        Dictionary<string, object> row = null;
-        List<Dictionary<string, object>> table = new List<Dictionary<string, object>>();
-        sqlConnection.Open();
-
-        SqlDataReader reader = cmd.ExecuteReader();
-        if (reader.HasRows)
+        using (sqlConnection)
         {
-            while (reader.Read())
-            {
-                row = new Dictionary<string, object>();
-                for (int i = 0; i < reader.FieldCount; i++)
-                {
-                    if (reader[i].GetType() == typeof(DateTime))
-                    {
-                        row.Add(reader.GetName(i), reader[i] != DBNull.Value ? Convert.ToDateTime(reader[i]).ToString("yyyy-MM-ddTHH:mm:ss") : "");
-                    }
-                    else
-                    {
-                        row.Add(reader.GetName(i), reader[i] != DBNull.Value ? reader[i] : "");
-                    }
-                }
-                table.Add(row);
-            }
+            SqlCommand cmd = new SqlCommand(sql, sqlConnection);
 
-            System.Web.Script.Serialization.JavaScriptSerializer jsSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-            jsSerializer.Serialize(table);
-            //Convert to JSON
-            lblJson.Text = jsSerializer.Serialize(table);
+            Dictionary<string, object> row = null;
+            List<Dictionary<string, object>> table = new List<Dictionary<string, object>>();
+            sqlConnection.Open();
+
+            SqlDataReader reader = cmd.ExecuteReader();
+            if (reader.HasRows)
+            {
+                while (reader.Read())
+                {
+                    row = new Dictionary<string, object>();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        if (reader[i].GetType() == typeof(DateTime))
+                        {
+                            row.Add(reader.GetName(i), reader[i] != DBNull.Value ? Convert.ToDateTime(reader[i]).ToString("yyyy-MM-ddTHH:mm:ss") : "");
+                        }
+                        else
+                        {
+                            row.Add(reader.GetName(i), reader[i] != DBNull.Value ? reader[i] : "");
+                        }
+                    }
+                    table.Add(row);
+                }
+
+                System.Web.Script.Serialization.JavaScriptSerializer jsSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
+                jsSerializer.Serialize(table);
+                //Convert to JSON
+                lblJson.Text = jsSerializer.Serialize(table);
+            }
         }
         DataTable dt = DBHelper.ExecuteSqlDataTable(sql, false, new List<SqlParameter>()
         );
