@@ -86,10 +86,17 @@ public partial class web_ClientVisit : System.Web.UI.Page
             sqlCommand.Parameters.AddWithValue("@CustomerName", custcode);
             sqlCommand.Parameters.AddWithValue("@CompanyID", usr.Values["C_ID"]);
             con.Open();
-            var responnn = sqlCommand.ExecuteScalar();
+            try
+            {
+                var responnn = sqlCommand.ExecuteScalar();
                 if (responnn!=null)
-            custcode = responnn.ToString();
-            con.Close();
+                    custcode = responnn.ToString();
+            }
+            finally
+            {
+                con.Close();
+                sqlCommand.Dispose();
+            }
         }
         string cmd = $"customer/{custcode}";
         string customerResult = HttpGet( cmd );
@@ -106,7 +113,7 @@ public partial class web_ClientVisit : System.Web.UI.Page
         data.CompanyID = usr.Values["C_ID"];
         data.DocSeriesID = ddlSeries.SelectedValue.Split('|')[0];
         data.DocNo = txtDocNo.Text;
-        data.VisitDate = $"{txtVisitDate.Text}T{DateTime.Now:HH:mm:ss}Z";
+        data.VisitDate = $"{txtVisitDate.Text}T{DateTime.Now:HH:mm:sszzz}";
         data.CustomerCode = txtCustomerCode.Text;
         data.CustomerName = txtCustomerName.Text;
         data.UnitID = "";
@@ -134,6 +141,10 @@ public partial class web_ClientVisit : System.Web.UI.Page
             Session["msg"] = "Client Visit Saved.";
 
             Response.Redirect( "ClientVisitList.aspx" );
+        }
+        else
+        {
+            ClientScript.RegisterStartupScript( GetType(), "script", "alert(\"Client Visit not saved.\")", true );
         }
     }
 

@@ -108,7 +108,14 @@ public partial class web_ClientVisit : Web_page1
 
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     Con.Open();
-                    da.Fill(ds);
+                    try
+                    {
+                        da.Fill(ds);
+                    }
+                    finally
+                    {
+                        Con.Close();
+                    }
 
                     dtCustomer = ds.Tables[1];
 
@@ -219,8 +226,13 @@ public partial class web_ClientVisit : Web_page1
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        DateTime dateTime = CommonUtility.StringToDateTime(txtVisitDate.Text, "dd/MM/yyyy").Value;
-        string VisDate = dateTime.ToString("dd/MM/yyyy");
+        DateTime? dateTime = CommonUtility.StringToDateTime(txtVisitDate.Text, "dd/MM/yyyy");
+        if (dateTime == null)
+        {
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"Enter the visit date as dd/MM/yyyy.\")", true);
+            return;
+        }
+        string VisDate = dateTime.Value.ToString("dd/MM/yyyy");
 
 
         string CVHeader = null;
@@ -234,13 +246,19 @@ public partial class web_ClientVisit : Web_page1
                                               + txtRemarks.Text;
 
 
-        clientvisitentryinsert(CVHeader);
-        Response.Redirect("MainList?screencode=s1&key=");
+        if (clientvisitentryinsert(CVHeader))
+        {
+            Response.Redirect("MainList?screencode=s1&key=");
+        }
+        else
+        {
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"The visit was not saved.\")", true);
+        }
 
     }
 
 
-    private void clientvisitentryinsert(string CVHeader)
+    private bool clientvisitentryinsert(string CVHeader)
     {
         if (CVHeader != "")
         {
@@ -282,9 +300,9 @@ public partial class web_ClientVisit : Web_page1
                         new SqlParameter("@PointDisc", CVHeader1[18]),         
                         new SqlParameter("@Remark", CVHeader1[20]),         
                         new SqlParameter("@Followup", ""),         
-                        new SqlParameter("@FollowupBy", Request.Params["usercode"]),         
+                        new SqlParameter("@FollowupBy", Request.Cookies["usercode"].Value),         
                         new SqlParameter("@FollowupNote", CVHeader1[19]),
-                        new SqlParameter("@usercode", Request.Params["usercode"])
+                        new SqlParameter("@usercode", Request.Cookies["usercode"].Value)
                         };
 
                     SqlConnection Con = new SqlConnection(DBHelper.GetConStr());
@@ -315,7 +333,7 @@ public partial class web_ClientVisit : Web_page1
                             }
 
                             Response.Write("{\"responsecode\":\"3\"}");
-                            return;
+                            return false;
                         }
                         transaction.Commit();
                         Con.Close();
@@ -327,6 +345,8 @@ public partial class web_ClientVisit : Web_page1
                             transaction.Rollback();
                             Con.Close();
                         }
+                        Response.Write("{\"responsecode\":\"4\"}");
+                        return false;
                     }
                     finally
                     {
@@ -335,23 +355,23 @@ public partial class web_ClientVisit : Web_page1
 
                     Session["msg"] = "DocNo: " + DocNo + " saved successfully";
                     Response.Write("{\"responsecode\":\"5\",\"docno\":\"" + DocNo + "\"}");
-                    return;
+                    return true;
                 }
             }
             Response.Write("{\"responsecode\":\"3\"}");
-            return;
+            return false;
         }
         else
         {
             Response.Write("{\"responsecode\":\"3\"}");
-            return;
+            return false;
         }
     }
 
     protected void txtCustomer_TextChanged(object sender, EventArgs e)
     {
         string txtCustCheck = txtCustomer.Text;
-        dtCustomer = (DataTable)Session["DTCUSTOMER"];
+        dtCustomer = (DataTable)Session["DTCUSTOMER"] ?? new DataTable();
 
         DataTable SalesExecDT = (DataTable)Session["DTSALESEXECUTIVE"];
 

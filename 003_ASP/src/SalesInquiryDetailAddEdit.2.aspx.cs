@@ -37,27 +37,34 @@ public partial class web_SalesInquiryDetailAddEdit : System.Web.UI.Page
             fsc.FillDataComboBox(txtUOM, strSQL);
             if (Request.QueryString["inQuDetLstId"] != null)
             {
-                strSQL = "SELECT InquDetailId, InquRefNo, Pe.ItemCode, Pe.ItemName, UOM, Qty, Action, Remarks FROM salesInquiryDetail SIDT WITH (NOLOCK)" +
+                strSQL = "SELECT InquDetailId, InquRefNo, Pe.ItemCode, Pe.ItemName, Pe.SalesItemCodeName, UOM, Qty, Action, Remarks FROM salesInquiryDetail SIDT WITH (NOLOCK)" +
                          " LEFT JOIN itemmaster Pe WITH (NOLOCK) ON Pe.ItemId= SIDT.ItemId" +
                          " LEFT JOIN itemmaster Po WITH (NOLOCK) ON Po.ItemId= SIDT.ItemId" +
                          " WHERE SIDT.CompId=" + Session["CompId"] + " AND InquDetailId='" + SqlText(Request.QueryString["inQuDetLstId"]) + "'";
                 SqlDR = DB.GetRS(strSQL);
-                while (SqlDR.Read())
+                try
                 {
-                    Session["EditSalesInquiryDetailAddEdit"] = SqlDR["InquDetailId"];
-                    strTitle = "Edit Sales Inquiry Details";
-                    string value = SqlDR["ItemName"].ToString().ToUpper();
-                    txtSalesItemName.Text = value.ToString();
-                    txtUOM.Text = SqlDR["UOM"].ToString().ToUpper();
-                    txtQuantity.Text = SqlDR["Qty"].ToString();
-                    ddlAction.SelectedValue = SqlDR["Action"].ToString();
-                    txtRemarks.Text = SqlDR["Remarks"].ToString().ToUpper();
+                    while (SqlDR.Read())
+                    {
+                        ViewState["EditSalesInquiryDetailAddEdit"] = SqlDR["InquDetailId"];
+                        strTitle = "Edit Sales Inquiry Details";
+                        txtSalesItemCodeName.Text = SqlDR["SalesItemCodeName"].ToString();
+                        string value = SqlDR["ItemName"].ToString().ToUpper();
+                        txtSalesItemName.Text = value.ToString();
+                        txtUOM.Text = SqlDR["UOM"].ToString().ToUpper();
+                        txtQuantity.Text = SqlDR["Qty"].ToString();
+                        ddlAction.SelectedValue = SqlDR["Action"].ToString();
+                        txtRemarks.Text = SqlDR["Remarks"].ToString().ToUpper();
+                    }
                 }
-                SqlDR.Close();
+                finally
+                {
+                    SqlDR.Close();
+                }
             }
             else
             {
-                Session["EditSalesInquiryDetailAddEdit"] = null;
+                ViewState["EditSalesInquiryDetailAddEdit"] = null;
                 strTitle = "Create Sales Inquiry Details";
                 ddlAction.SelectedValue = "Under Quotation Preparation";
                 Session["counter"] = "0";
@@ -72,7 +79,6 @@ public partial class web_SalesInquiryDetailAddEdit : System.Web.UI.Page
                                      "&IRRId=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPId"]));
             txtSearch.Enabled = true;
             txtSalesItemCodeName.Enabled = true;
-            txtSalesItemCodeName.Text = "";
             txtSalesItemCodeName.Focus();
             ((HtmlAnchor)Master.FindControl("linkBackPress")).HRef = "SalesInquiryDetailList.aspx?IRNo=" +
                                      HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPNo"])) +
@@ -82,6 +88,7 @@ public partial class web_SalesInquiryDetailAddEdit : System.Web.UI.Page
             txtUOM.Enabled = false;
             if (Request.QueryString["inQuDetLstId"] == null)
             {
+                txtSalesItemCodeName.Text = "";
                 txtRemarks.Text = "";
                 txtQuantity.Text = "0.00";
             }
@@ -97,18 +104,24 @@ public partial class web_SalesInquiryDetailAddEdit : System.Web.UI.Page
             {
                 strSQL = "SELECT ItemId, ItemCode, ItemName, UOM FROM itemmasterSales WITH (NOLOCK) WHERE CompId=" + Session["CompId"] + " AND SalesItemCodeName='" + SqlText(txtSalesItemCodeName.Text) + "' AND Status='Active'";
                 SqlDR = DB.GetRS(strSQL);
-                while (SqlDR.Read())
+                try
                 {
-                    txtSalesItemCode.Text = SqlDR["ItemCode"].ToString().ToUpper();
+                    while (SqlDR.Read())
+                    {
+                        txtSalesItemCode.Text = SqlDR["ItemCode"].ToString().ToUpper();
 
-                    string ItemName = SqlDR["ItemName"].ToString().ToUpper();
+                        string ItemName = SqlDR["ItemName"].ToString().ToUpper();
 
-                    string valuetoInsert = fsc.twReplaceNumberswithSup(ItemName);
+                        string valuetoInsert = fsc.twReplaceNumberswithSup(ItemName);
 
-                    txtSalesItemName.Text=valuetoInsert;
-                    txtUOM.Text = SqlDR["UOM"].ToString().ToUpper();
+                        txtSalesItemName.Text=valuetoInsert;
+                        txtUOM.Text = SqlDR["UOM"].ToString().ToUpper();
+                    }
                 }
-                SqlDR.Close();
+                finally
+                {
+                    SqlDR.Close();
+                }
             }
             else
             {
@@ -129,29 +142,35 @@ public partial class web_SalesInquiryDetailAddEdit : System.Web.UI.Page
                 String strItemId = "";
                 strSQL = "SELECT ItemId, ItemCode, ItemName, UOM FROM itemmaster WITH (NOLOCK) WHERE CompId=" + Session["CompId"] + " AND SalesItemCodeName='" + SqlText(txtSalesItemCodeName.Text) + "' AND Status='Active'";
                 SqlDR = DB.GetRS(strSQL);
-                while (SqlDR.Read())
+                try
                 {
-                    strItemId = SqlDR["ItemId"].ToString();
-
-                    txtSalesItemCode.Text = SqlDR["ItemCode"].ToString().ToUpper();
-                    string ItemName= SqlDR["ItemName"].ToString().ToUpper();
-
-                    string valuetoInsert = fsc.twReplaceNumberswithSup(ItemName);
-
-                    txtSalesItemName.Text=valuetoInsert;
-                    txtUOM.Text = SqlDR["UOM"].ToString().ToUpper();
-
-                    if (Request.QueryString["inQuDetLstId"] != null)
+                    while (SqlDR.Read())
                     {
-                        strSQL = "Select InquDetailId FROM SalesInquiryDetail WITH (NOLOCK) WHERE CompId=" + Session["CompId"] + " AND InquRefNo='" + SqlText(Request.QueryString["RPNo"]) + "' AND ItemId='" + SqlText(strItemId) + "' AND InquDetailId!=" + Session["EditSalesInquiryDetailAddEdit"];
+                        strItemId = SqlDR["ItemId"].ToString();
+
+                        txtSalesItemCode.Text = SqlDR["ItemCode"].ToString().ToUpper();
+                        string ItemName= SqlDR["ItemName"].ToString().ToUpper();
+
+                        string valuetoInsert = fsc.twReplaceNumberswithSup(ItemName);
+
+                        txtSalesItemName.Text=valuetoInsert;
+                        txtUOM.Text = SqlDR["UOM"].ToString().ToUpper();
+
+                        if (Request.QueryString["inQuDetLstId"] != null)
+                        {
+                            strSQL = "Select InquDetailId FROM SalesInquiryDetail WITH (NOLOCK) WHERE CompId=" + Session["CompId"] + " AND InquRefNo='" + SqlText(Request.QueryString["RPNo"]) + "' AND ItemId='" + SqlText(strItemId) + "' AND InquDetailId!=" + ViewState["EditSalesInquiryDetailAddEdit"];
+                        }
+                        else
+                        {
+                            strSQL = "Select InquDetailId FROM SalesInquiryDetail WITH (NOLOCK) WHERE CompId=" + Session["CompId"] + " AND InquRefNo='" + SqlText(Request.QueryString["RPNo"]) + "' AND ItemId='" + SqlText(strItemId) + "'";
+                        }
+                        boolExists = DB.CheckIfMasterRecordExists(strSQL);
                     }
-                    else
-                    {
-                        strSQL = "Select InquDetailId FROM SalesInquiryDetail WITH (NOLOCK) WHERE CompId=" + Session["CompId"] + " AND InquRefNo='" + SqlText(Request.QueryString["RPNo"]) + "' AND ItemId='" + SqlText(strItemId) + "'";
-                    }
-                    boolExists = DB.CheckIfMasterRecordExists(strSQL);
                 }
-                SqlDR.Close();
+                finally
+                {
+                    SqlDR.Close();
+                }
 
                 if (boolExists == false)
                 {
@@ -167,20 +186,20 @@ public partial class web_SalesInquiryDetailAddEdit : System.Web.UI.Page
                     strRemarks = txtRemarks.Text;
 
                     //If no row is in edit, save to table
-                    if (Session["EditSalesInquiryDetailAddEdit"] == null)
+                    if (ViewState["EditSalesInquiryDetailAddEdit"] == null)
                     {
                         strSQL = "INSERT INTO SalesInquiryDetail(CompId, InquRefNo, ItemId, UOM, Qty, Action, Remarks, CreatedBy, CreatedOn) " +
                                  " VALUES(" + Session["CompId"] + ",'" + SqlText(strInquRefNo) + "', '" + SqlText(strItemId) + "', '" + SqlText(strUOM) + "', '" + SqlText(strQty) + "', '" + SqlText(strAction) + "', '" + SqlText(strRemarks) + "' , '" + Session["UserId"] + "'" + ", getdate()); SELECT SCOPE_IDENTITY() ";
 
                         IntResult = DB.ExecuteNonQueryReturnInt(strSQL);
-                        Session["EditSalesInquiryDetailAddEdit"] = IntResult;
+                        ViewState["EditSalesInquiryDetailAddEdit"] = IntResult;
 
-                        Response.Redirect("SalesInquiryDetailAddEdit.aspx?RPNo=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPNo"])) + "&RPId=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPId"])) + "&inQuDetLstId=" + HttpUtility.UrlEncode(RC.Encrypt(Session["EditSalesInquiryDetailAddEdit"].ToString())));
+                        Response.Redirect("SalesInquiryDetailAddEdit.aspx?RPNo=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPNo"])) + "&RPId=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPId"])) + "&inQuDetLstId=" + HttpUtility.UrlEncode(RC.Encrypt(ViewState["EditSalesInquiryDetailAddEdit"].ToString())));
                     }
                     else
                     {
                         strSQL = "UPDATE SalesInquiryDetail SET  ItemId='" + SqlText(strItemId) + "', UOM='" + SqlText(strUOM) + "', Qty='" + SqlText(strQty) + "', Action='" + SqlText(strAction) + "', Remarks='" + SqlText(strRemarks) + "', ModifiedBy='" + Session["UserId"] + "', ModifiedOn=getdate() " +
-                                 " WHERE CompId=" + Session["CompId"] + " AND InquDetailId='" + Session["EditSalesInquiryDetailAddEdit"] + "'";
+                                 " WHERE CompId=" + Session["CompId"] + " AND InquDetailId='" + ViewState["EditSalesInquiryDetailAddEdit"] + "'";
                         QueryResult = DB.ExecuteNonQueryReturnBool(strSQL);
 
                         Response.Redirect("SalesInquiryDetailList.aspx?RPNo=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPNo"])) + "&RPId=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPId"])));
@@ -199,7 +218,7 @@ public partial class web_SalesInquiryDetailAddEdit : System.Web.UI.Page
 
     protected void btnDelete_Click(object sender, EventArgs e)
     {
-        strSQL = "DELETE FROM SalesInquiryDetail WHERE CompId=" + Session["CompId"] + " AND InquDetailId='" + Session["EditSalesInquiryDetailAddEdit"] + "'";
+        strSQL = "DELETE FROM SalesInquiryDetail WHERE CompId=" + Session["CompId"] + " AND InquDetailId='" + ViewState["EditSalesInquiryDetailAddEdit"] + "'";
         QueryResult = DB.ExecuteNonQueryReturnBool(strSQL);
 
         Response.Redirect("SalesInquiryDetailList.aspx?RPNo=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPNo"])) + "&RPId=" + HttpUtility.UrlEncode(RC.Encrypt(Request.QueryString["RPId"])));

@@ -16,7 +16,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
         if (!IsPostBack)
         {
             string loQS = Request.QueryString["key"];
-            if (Request.QueryString["key"] != "")
+            if (!String.IsNullOrEmpty(loQS))
             {
                 string[] split     = loQS.Split(new Char[] { '-' });
                 if (split.Length == 6)
@@ -81,7 +81,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
         }
         else if(Request.Params["type"] == "EditItem")
         {
-            itemModelitems = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
+            itemModelitems = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"] ?? new List<Web_SalesInquiryModelItem>();
 
             string itemCode = Request.Params["ItemCode"];
             
@@ -136,7 +136,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
         Web_SalesInquiryModelItem itemmoildetail = new Web_SalesInquiryModelItem();
         
         List<Web_SalesInquiryModelItem> SalesInquiryModelItem = new List<Web_SalesInquiryModelItem>();
-        SalesInquiryModelItem = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
+        SalesInquiryModelItem = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"] ?? new List<Web_SalesInquiryModelItem>();
         
         for (int z = 0; z < SalesInquiryModelItem.Count; z++) 
         {
@@ -162,7 +162,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
         }
         else
         {
-            double quantityCount = Convert.ToDouble( quantity ) + 1 ;
+            double quantityCount = (double.TryParse( quantity, out double parsed ) ? parsed : 0) + 1 ;
         
             txtQuantity.Text = quantityCount.ToString();
         }
@@ -175,7 +175,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
         
         if (quantity == "" ||  quantity != "0.0")
         {
-            double quantityCount = quantity != "" ? Convert.ToDouble( quantity ) : (0);
+            double quantityCount = quantity != "" && double.TryParse( quantity, out double parsed ) ? parsed : (0);
         
             if(quantityCount < 1)
             {
@@ -234,8 +234,14 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
                     dcmd.Parameters.AddRange(prms.ToArray());
                     SqlDataAdapter da = new SqlDataAdapter(dcmd);
                     sqlCon.Open();
-                    da.Fill(ds);
-                    sqlCon.Close();
+                    try
+                    {
+                        da.Fill(ds);
+                    }
+                    finally
+                    {
+                        sqlCon.Close();
+                    }
                     dtSalesItemData = ds.Tables[0];
                     rptrSalesItemlist.DataSource = dtSalesItemData;
                     rptrSalesItemlist.DataBind();
@@ -279,7 +285,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
     {
         string SalesItemCodeName = txtSalesItemCodeName.Text;
 
-        dtSalesItemData = (DataTable)Session["dtSalesItemData"];
+        dtSalesItemData = (DataTable)Session["dtSalesItemData"] ?? new DataTable();
 
         for (int vContactPerson = 0; vContactPerson < dtSalesItemData.Rows.Count; vContactPerson++)
         {

@@ -137,7 +137,14 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
                     cmd.Parameters.AddRange(MasterParameter.ToArray());
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     conn.Open();
-                    da.Fill(ds);
+                    try
+                    {
+                        da.Fill(ds);
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                    DataTable dt = ds.Tables[0];
                     dtCustomer = ds.Tables[1];
                     string cust = dtCustomer.Rows[0]["CustomerNameCode"].ToString();
@@ -265,8 +272,13 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
 
     protected void btnSave_Click(object sender, EventArgs e)
     {
-        DateTime DocFrmtdt = CommonUtility.StringToDateTime(txtDocDate.Text, "dd/MM/yyyy").Value;
-        string dt = DocFrmtdt.ToString("dd/MM/yyyy");
+        DateTime? DocFrmtdt = CommonUtility.StringToDateTime(txtDocDate.Text, "dd/MM/yyyy");
+        if (DocFrmtdt == null)
+        {
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"Enter the date as dd/MM/yyyy.\")", true);
+            return;
+        }
+        string dt = DocFrmtdt.Value.ToString("dd/MM/yyyy");
         String SalesInquiryHeader = "";
         SalesInquiryHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + dt + "##--##" + txtContactPerson.Text + "##--##" + ddlSalesExecutive.SelectedValue + "##--##" + txtReference.Text + "##--##" + ddlSourceInquiry.SelectedValue + "##--##" + txtRemarks.Text + "##--##" + txtDocumentStatus.Text + "##--##" + txtCustomerCode.Text + "##--##" + txtCurrency.Text;
         
@@ -290,9 +302,14 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
                         SalesInquiryItem = SalesInquiryItem + "##--##" + objSalesInquiryItem[i].SalesItemCode + "#-#" + objSalesInquiryItem[i].Quantity + "#-#" + objSalesInquiryItem[i].UOM + "#-#" + objSalesInquiryItem[i].Action + "#-#" + objSalesInquiryItem[i].Remarks;
                     }
                 }
-                salesinquiryentry(SalesInquiryHeader, SalesInquiryItem);
-                Response.Redirect("MainList?screencode=s1&key=");
-            
+                if (salesinquiryentry(SalesInquiryHeader, SalesInquiryItem))
+                {
+                    Response.Redirect("MainList?screencode=s1&key=");
+                }
+                else
+                {
+                    ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"The inquiry was not saved.\")", true);
+                }
             }
             else
             {
@@ -308,7 +325,7 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
 
    }
 
-    public void salesinquiryentry(String SIHeader, String SIItemList)
+    public bool salesinquiryentry(String SIHeader, String SIItemList)
     {
         if (SIHeader != "" && SIItemList != "")
         {
@@ -401,7 +418,7 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
                                 conn.Close();
                             }
                             Response.Write("{\"responsecode\":\"3\"}");
-                            return;
+                            return false;
                         }
                     }
                     else
@@ -412,7 +429,7 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
                             conn.Close();
                         }
                         Response.Write("{\"responsecode\":\"3\"}");
-                        return;
+                        return false;
                     }
                     objTrans.Commit();
                     conn.Close();
@@ -424,6 +441,8 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
                         objTrans.Rollback();
                         conn.Close();
                     }
+                    Response.Write("{\"responsecode\":\"4\"}");
+                    return false;
                 }
                 finally
                 { }
@@ -431,20 +450,22 @@ public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.
             else
             {
                 Response.Write("{\"responsecode\":\"3\"}");
-                return;
+                return false;
             }
             Session["msg"] = "DocNo: " + DocNo + " saved successfully";
             Response.Write("{\"responsecode\":\"5\",\"docno\":\"" + DocNo + "\"}");
+            return true;
         }
         else
         {
             Response.Write("{\"responsecode\":\"3\"}");
+            return false;
         }
     }
     protected void txtCustomer_TextChanged(object sender, EventArgs e)
     {
         string cust = txtCustomer.Text;
-        dtCustomer = (DataTable)Session["DTCUSTOMER"];
+        dtCustomer = (DataTable)Session["DTCUSTOMER"] ?? new DataTable();
         DataTable dtslexe = (DataTable)Session["DTSALESEXECUTIVE"];
         for (int i = 0; i < dtCustomer.Rows.Count; i++)
         {

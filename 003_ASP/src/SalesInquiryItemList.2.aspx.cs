@@ -20,6 +20,7 @@ public partial class web_SalesInquiryItemList : System.Web.UI.Page
         if (Session["pk"] == null)
         {
             string strScript = "<script language = 'Javascript'>GoLogin()</Script>";
+            ClientScript.RegisterStartupScript(GetType(), "GoLogin", strScript);
             return;
         }
 
@@ -28,6 +29,7 @@ public partial class web_SalesInquiryItemList : System.Web.UI.Page
         if (AR.AllowView == 0)
         {
             string strScript = "<script language = 'Javascript'>GoMain()</Script>";
+            ClientScript.RegisterStartupScript(GetType(), "GoMain", strScript);
             return;
         }
 

@@ -123,7 +123,14 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
 
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     connection.Open();
-                    da.Fill(ds);
+                    try
+                    {
+                        da.Fill(ds);
+                    }
+                    finally
+                    {
+                        connection.Close();
+                    }
 
                     DataTable dt0 = ds.Tables[0];
                     dtCustomer = ds.Tables[1];
@@ -240,7 +247,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
     protected void txtCustomer_TextChanged(object sender, EventArgs e)
     {
         string customerTxt = txtCustomer.Text;
-        dtCustomer = (DataTable)Session["dtCustomerQuotation"];
+        dtCustomer = (DataTable)Session["dtCustomerQuotation"] ?? new DataTable();
         DataTable dtsalesExecutiveQuotation = (DataTable)Session["dtsalesExecutiveQuotation"];
         for (int i = 0; i < dtCustomer.Rows.Count; i++)
         {
@@ -284,6 +291,10 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
         if (CommonUtility.StringToFloatDefault(txtDiscountPer.Text) > 100 || CommonUtility.StringToFloatDefault(txtDiscountPer.Text) < 0)
         {
             ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"Invalid Input \\n Enter between 0-100.\")", true);
+        }
+        else if (CommonUtility.StringToDateTime(txtDocDate.Text, "dd/MM/yyyy") == null || CommonUtility.StringToDateTime(txtValidUptoDate.Text, "dd/MM/yyyy") == null || CommonUtility.StringToDateTime(txtDeliveryDate.Text, "dd/MM/yyyy") == null)
+        {
+            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"Enter the dates as dd/MM/yyyy.\")", true);
         }
         else
         {
@@ -332,8 +343,14 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                             }
 
                         }
-                        salesQuotationentry(sQHeader, saleQuotationItemList);
-                        Response.Redirect("MainList?screencode=s1&key=");
+                        if (salesQuotationentry(sQHeader, saleQuotationItemList))
+                        {
+                            Response.Redirect("MainList?screencode=s1&key=");
+                        }
+                        else
+                        {
+                            ScriptManager.RegisterStartupScript(this.Page, this.GetType(), "script", "alert(\"The quotation was not saved.\")", true);
+                        }
                     }
                     else
                     {
@@ -349,7 +366,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
         }
     }
 
-    private void salesQuotationentry(string sQHeader, string sQItemList)
+    private bool salesQuotationentry(string sQHeader, string sQItemList)
     {
         if (sQHeader != "" && sQItemList != "")
         {
@@ -380,7 +397,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                     new SqlParameter("@CustomerCode", strSQH[8]),
                     new SqlParameter("@ValidUptoDate", strSQH[9].Replace("-", "/")),
                     new SqlParameter("@BasicValue", Convert.ToSingle(strSQH[10] == "" ? "0.0" : strSQH[10])),
-                    new SqlParameter("@DiscountPer", Convert.ToSingle(strSQH[11])),
+                    new SqlParameter("@DiscountPer", Convert.ToSingle(strSQH[11] == "" ? "0.0" : strSQH[11])),
                     new SqlParameter("@Subject", strSQH[12]),
                     new SqlParameter("@Currency", strSQH[13]),
                     new SqlParameter("@usercode", Request.Cookies["usercode"].Value)
@@ -452,7 +469,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                                     con.Close();
                                 }
                                 Response.Write("{\"responsecode\":\"3\"}");
-                                return;
+                                return false;
                             }
                         }
                         else
@@ -463,7 +480,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                                 con.Close();
                             }
                             Response.Write("{\"responsecode\":\"3\"}");
-                            return;
+                            return false;
                         }
                     }
                     else
@@ -474,7 +491,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                             con.Close();
                         }
                         Response.Write("{\"responsecode\":\"3\"}");
-                        return;
+                        return false;
                     }
                     transaction.Commit();
                     con.Close();
@@ -485,9 +502,9 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                     {
                         transaction.Rollback();
                         con.Close();
-                        Response.Write("{\"responsecode\":\"4\"}");
-                        return;
                     }
+                    Response.Write("{\"responsecode\":\"4\"}");
+                    return false;
                 }
                 finally
                 {
@@ -497,15 +514,15 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
             else
             {
                 Response.Write("{\"responsecode\":\"3\"}");
-                return;
+                return false;
             }
 
             Session["msg"] = "DocNo: " + salesQuotationNo + " saved successfully";
             Response.Write("{\"responsecode\":\"5\",\"docno\":\"" + salesQuotationNo + "\"}");
-            return;
+            return true;
         }
         Response.Write("{\"responsecode\":\"3\"}");
-        return;
+        return false;
     }
 
     protected void txtDocDate_TextChanged(object sender, EventArgs e)

@@ -33,7 +33,7 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
         if (!Page.IsPostBack)
         {
             string SalesItemUpdateCode = Request.QueryString["key"];
-            if (Request.QueryString["key"] != "")
+            if (!String.IsNullOrEmpty(SalesItemUpdateCode))
             {
                 string[] strArr = SalesItemUpdateCode.Split('-');
                 if (strArr.Length == 6)
@@ -60,7 +60,7 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
         ListQuoItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
         Web_SalesQuotationModel smodel = (Web_SalesQuotationModel)Session["SalesQuotationModel"];
         float Itemvalue = CommonUtility.StringToFloatDefault(smodel.BasicValue);
-        Itemvalue = Itemvalue - CommonUtility.StringToFloatDefault(txtItemValue.Text);
+        Itemvalue = Itemvalue - CommonUtility.StringToFloatDefault(ListQuoItem.Where(item => item.SalesItemCode == txtSalesItemCode.Text).Select(item => item.ItemValue).FirstOrDefault());
         smodel.BasicValue = Itemvalue.ToString("0.00");
         Session["SalesQuotationModel"] = smodel;
         for (int i = 0; i < ListQuoItem.Count; i++)
@@ -184,7 +184,7 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
         string value = txtQuantity.Text;
         if (value == "" || value != "0.0")
         {
-            double dd = value == "" ? 0 : Convert.ToDouble(value);
+            double dd = value != "" && double.TryParse(value, out double parsed) ? parsed : 0;
             if (dd < 1)
             {
                 dd = 0;
@@ -205,7 +205,7 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
         }
         else
         {
-            double dd = Convert.ToDouble(value) + 1;
+            double dd = (double.TryParse(value, out double parsed) ? parsed : 0) + 1;
             txtQuantity.Text = dd.ToString();
         }
     }
@@ -254,8 +254,14 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
                     cmd.Parameters.AddRange(parm2.ToArray());
                     System.Data.SqlClient.SqlDataAdapter adap = new System.Data.SqlClient.SqlDataAdapter(cmd);
                     con.Open();
-                    adap.Fill(ds);
-                    con.Close();
+                    try
+                    {
+                        adap.Fill(ds);
+                    }
+                    finally
+                    {
+                        con.Close();
+                    }
                     dtSalesItemData = ds.Tables[0];
                     rptrSalesItemlist.DataSource = dtSalesItemData;
                     rptrSalesItemlist.DataBind();
@@ -296,7 +302,7 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
     protected void txtSalesItemCodeName_TextChanged(object sender, EventArgs e)
     {
         string itemid = txtSalesItemCodeName.Text;
-        dtSalesItemData = (DataTable)Session["dtSalesItemData"];
+        dtSalesItemData = (DataTable)Session["dtSalesItemData"] ?? new DataTable();
         for (int i = 0; i < dtSalesItemData.Rows.Count; i++)
         {
             if (itemid == dtSalesItemData.Rows[i]["SalesItemCodeName"].ToString())
