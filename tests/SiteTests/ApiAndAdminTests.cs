@@ -41,6 +41,8 @@ public class ApiAndAdminTests
         Assert.Contains(menu.GetProperty("data").EnumerateArray(), r => r.GetProperty("ref").GetString() == "q_sih_e");
         var grid = Api("method=getscreen&screencode=s10&key=");
         Assert.Contains("<td>PVC Valve</td>", grid.GetProperty("html").GetString());
+        Browser.AddScreen(site, new() { ["txtScreenCode"] = "s_notes", ["txtDataQuery"] = "SELECT 'C:\\docs' || char(9) || char(60) || 'b>' AS Note", ["txtItemDesign"] = "3" });
+        Assert.Contains("<td>C:\\docs\t&lt;b&gt;</td>", Api("method=getscreen&screencode=s_notes&key=").GetProperty("html").GetString());
     }
 
     [Fact]
@@ -53,6 +55,7 @@ public class ApiAndAdminTests
         var three = Api("method=getscreen3&screencode=q_sqh_e&key=SQ-1");
         Assert.Equal("31/03/2027", three.GetProperty("Table1")[0].GetProperty("FinToDt").GetString());
         Assert.Equal("IT001", three.GetProperty("Table4")[0].GetProperty("ItemCode").GetString());
+        Assert.Equal(5, Api("method=getscreen2&screencode=q_sqh_e&key=").GetProperty("data").GetArrayLength());
     }
 
     static string Entry(string header, string items) =>
@@ -72,10 +75,9 @@ public class ApiAndAdminTests
     [Fact]
     public void SalesInquiryEntryRollsBackAFailingItem()
     {
-        var failed = Api(Entry("SI##--####--##11/12/2026##--##Mr. Rollback##--##E02##--####--####--####--##Open##--##C002##--##USD", "IT001#-#5#-#NOS#-#Regret#-#a##--##IT003#-#7"));
-        var tables = Api("method=getscreen3&screencode=q_sih_e&key=SI-" + failed.GetProperty("docno").GetString());
-        Assert.Equal(0, tables.GetProperty("Table").GetArrayLength());
-        Assert.Equal(0, tables.GetProperty("Table5").GetArrayLength());
+        var failed = Api(Entry("SI##--####--##11/12/2026##--##Mr. Rollback##--##E02##--####--####--##Rolled back##--##Open##--##C002##--##USD", "IT001#-#5#-#NOS#-#Regret#-#a##--##IT003#-#7"));
+        Assert.Equal("4", Code(failed));
+        Assert.DoesNotContain("Rolled back", new Browser(site.BaseUrl).Get("MobileAPI.aspx?usercode=admin&password=admin123&method=getscreen&screencode=s8&key=").Html);
     }
 
     [Fact]
@@ -93,10 +95,10 @@ public class ApiAndAdminTests
         var b = new Browser(site.BaseUrl).Get("ScreenMaster.aspx?admincode=screenadmin").Get("ScreenDetail.aspx?ID=5");
         Assert.Equal("s10", b.Value("txtScreenCode"));
         b.Post(new() { ["txtTitle"] = "Item Catalogue", ["btnSubmit"] = "Submit" });
-        b.Get("ScreenMaster.aspx?admincode=screenadmin").Get("ScreenDetail.aspx");
-        b.Post(new() { ["txtScreenCode"] = "s_exec", ["txtTitle"] = "Executives", ["txtDataQuery"] = "SELECT name AS d1, code AS d2 FROM SalesExecutive", ["txtItemDesign"] = "2", ["btnSubmit"] = "Submit" });
-        b.Get("ScreenMaster.aspx?admincode=screenadmin");
+        Assert.EndsWith("/ScreenMaster.aspx", b.Url);
         Assert.Contains("Item Catalogue", b.Html);
+        b.Get("ScreenDetail.aspx");
+        b.Post(new() { ["txtScreenCode"] = "s_exec", ["txtTitle"] = "Executives", ["txtDataQuery"] = "SELECT name AS d1, code AS d2 FROM SalesExecutive", ["txtItemDesign"] = "2", ["btnSubmit"] = "Submit" });
         Assert.Contains("Executives", b.Html);
         Assert.Contains("Sara Ali", new Browser(site.BaseUrl).Get("MobileAPI.aspx?usercode=admin&password=admin123&method=getscreen&screencode=s_exec&key=").Html);
     }

@@ -99,6 +99,13 @@ public sealed class Browser
         return this;
     }
 
+    // Adds a row to the Screen table through the admin pages.
+    public static void AddScreen(SiteFixture site, Dictionary<string, string> fields)
+    {
+        fields["btnSubmit"] = "Submit";
+        new Browser(site.BaseUrl).Get("ScreenMaster.aspx?admincode=screenadmin").Get("ScreenDetail.aspx").Post(fields);
+    }
+
     public static Browser LoggedIn(SiteFixture site)
     {
         var b = new Browser(site.BaseUrl).Get("web/Login.aspx");

@@ -22,6 +22,9 @@ public class WebTests
         Assert.Contains("MainList.aspx?screencode=s1", b.Url);
         Assert.Contains("New Sales Inquiry", b.Html);
         Assert.Contains("MainList.aspx?screencode=s1", b.Get("web/Login.aspx").Url);
+        Assert.DoesNotContain(b.Cookies.GetCookies(new Uri(site.BaseUrl + "web/")), c => c.Value.Contains("admin123"));
+        b.Cookies.Add(new Uri(site.BaseUrl), new System.Net.Cookie("usercode", "other"));
+        Assert.EndsWith("/web/Login.aspx", b.Get("web/MainList.aspx?screencode=s1&key=").Url);
     }
 
     [Fact]
@@ -57,6 +60,8 @@ public class WebTests
         b.Get("web/MainList?screencode=s10&key=");
         Assert.Contains("<td>Copper Wire 4mm</td>", b.Html);
         Assert.DoesNotContain("txtSearch", b.Html);
+        AddScreen(site, new() { ["txtScreenCode"] = "s_typo", ["txtDataQuery"] = "SELECT nosuch FROM Screen", ["txtItemDesign"] = "1" });
+        Assert.Contains("nosuch", b.Get("web/MainList?screencode=s_typo&key=").Html);
     }
 
     [Fact]
@@ -103,11 +108,13 @@ public class WebTests
     }
 
     [Fact]
-    public void SalesInquiryWithoutItemsIsRefused()
+    public void SalesInquiryWithoutItemsOrWithABadDateIsRefused()
     {
         var b = LoggedIn(site).Get("web/MainList.aspx?screencode=q_sih_e&key=");
         b.Post(new() { [Prefix + "ddlSeries"] = "SI", [Prefix + "btnSave"] = "Save" });
         Assert.Contains("0 (Zero) line items", b.Alert);
+        b.Post(new() { [Prefix + "txtDocDate"] = "2026-12-11", [Prefix + "btnSave"] = "Save" });
+        Assert.Contains("dd/MM/yyyy", b.Alert);
     }
 
     static Browser QuotationWithItems(SiteFixture site, params string[] items)
@@ -144,6 +151,7 @@ public class WebTests
     [InlineData("txtDiscountPer", "101", "Enter between 0-100")]
     [InlineData("txtDocDate", "31/03/2026", "date is before")]
     [InlineData("txtDocDate", "01/04/2027", "date is after")]
+    [InlineData("txtValidUptoDate", "31-12-2026", "dd/MM/yyyy")]
     public void SalesQuotationOutsideItsRulesIsRefused(string field, string value, string alert)
     {
         var b = QuotationWithItems(site, "IT001 - Steel Pipe 2in");
@@ -156,6 +164,24 @@ public class WebTests
         b.Get("web/SalesQuotationDetailAddEdit.aspx?screencode=q_sqli_e&key=&type=newItem");
         b.Post(new() { [Prefix + "txtSalesItemCodeName"] = item }, Prefix + "txtSalesItemCodeName");
         return b.Post(new() { [Prefix + "txtQuantity"] = "4", [Prefix + "txtRate"] = "25", [Prefix + "txtItemValue"] = "100", [Prefix + "btnSave"] = "Save" });
+    }
+
+    [Fact]
+    public void SalesQuotationWithoutADiscountIsSaved()
+    {
+        var b = QuotationWithItems(site, "IT003 - PVC Valve");
+        b.Post(new() { [Prefix + "txtDiscountPer"] = "", [Prefix + "btnSave"] = "Save" });
+        Assert.Matches("DocNo: \\d+ saved successfully", b.Html);
+    }
+
+    [Fact]
+    public void SalesQuotationItemDeleteTakesOffItsStoredValue()
+    {
+        var b = QuotationWithItems(site, "IT002 - Copper Wire 4mm", "IT003 - PVC Valve");
+        b.Get("web/SalesQuotationDetailAddEdit.aspx?screencode=q_sqli_e&key=IT002&type=EditItem&ItemCode=IT002");
+        b.Post(new() { [Prefix + "txtItemValue"] = "30", [Prefix + "btnDelete"] = "Delete" });
+        Assert.Equal("100.00", b.Get("web/SalesQuotationHeaderAddEdit.aspx?screencode=q_sqh_e&key=").Value("txtBasicValue"));
+        Assert.Contains("txtSalesItemCodeName", b.Get("web/SalesQuotationDetailAddEdit.aspx?screencode=q_sqli_e").Html);
     }
 
     [Fact]
