@@ -1,4 +1,4 @@
-<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeBehind="web_SalesQuotationDetailAddEdit.cs" Inherits="web_SalesQuotationDetailAddEdit" %>
+<%@ Page Title="" Language="C#" MasterPageFile="~/web/MasterPageForm.master" AutoEventWireup="true" CodeBehind="SalesQuotationDetailAddEdit.aspx.cs" Inherits="web_SalesQuotationDetailAddEdit" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="Server">
 </asp:Content>
