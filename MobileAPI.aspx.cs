@@ -544,13 +544,13 @@ public partial class MobileAPI : System.Web.UI.Page
         return html;
     }
 
-    public static string Encrypt(string sString, Int64 lLEn)
+    public static string Encrypt(string sString, Int64 lLen)
     {
         string sPalabra = "";
-        int lkasd;
-        for (lkasd = 0; lkasd != lLEn; lkasd++)
+        int lPos;
+        for (lPos = 0; lPos != lLen; lPos++)
         {
-            int lIChar = sString.Substring(lkasd, 1).ToCharArray()[0];
+            int lIChar = sString.Substring(lPos, 1).ToCharArray()[0];
             int lIAscii = lIChar + 13;
             sPalabra = sPalabra + Convert.ToChar(lIAscii);
         }

@@ -88,9 +88,9 @@ public partial class web_ClientVisit : System.Web.UI.Page
             con.Open();
             try
             {
-                var responnn = sqlCommand.ExecuteScalar();
-                if (responnn!=null)
-                    custcode = responnn.ToString();
+                var result = sqlCommand.ExecuteScalar();
+                if (result!=null)
+                    custcode = result.ToString();
             }
             finally
             {

@@ -11,7 +11,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 
-public partial class web_ClientVisit : Web_page1
+public partial class web_ClientVisit : Web_LoggedInPage
 {
     public string refScreen;
 
@@ -76,13 +76,11 @@ public partial class web_ClientVisit : Web_page1
                             new SqlParameter("@key", Request.Params["key"])
                             };
 
-                    DataTable Title = new DataTable();
+                    DataTable dtTitle = DBHelper.ExecuteSqlDataTable(TitleQuery, false, ScreenParam1);
 
-                    Title = DBHelper.ExecuteSqlDataTable(TitleQuery, false, ScreenParam1);
-
-                    if (Title.Rows.Count == 1 && Title.Columns.Count == 1)
+                    if (dtTitle.Rows.Count == 1 && dtTitle.Columns.Count == 1)
                     {
-                        dtScreen.Rows[0]["Title"] = Title.Rows[0][0].ToString();
+                        dtScreen.Rows[0]["Title"] = dtTitle.Rows[0][0].ToString();
                     }
                 }
 

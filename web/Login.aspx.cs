@@ -24,7 +24,7 @@ public class web_Login : System.Web.UI.Page
             string usercode, password;
 
             usercode = Request.Cookies["usercode"].Value;
-            FormsAuthenticationTicket ticket = Web_page1.LoginTicket(Request);
+            FormsAuthenticationTicket ticket = Web_LoggedInPage.LoginTicket(Request);
             password = ticket != null && ticket.Name == usercode ? ticket.UserData : "";
 
             string sqlText = "SELECT * FROM UserMst WHERE code = @Usercode AND Password = @Password";

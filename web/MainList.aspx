@@ -143,7 +143,7 @@
             </div>
         </asp:PlaceHolder>
 
-        <asp:PlaceHolder ID="phRemvoeCookie" runat="server" Visible="false">
+        <asp:PlaceHolder ID="phRemoveCookie" runat="server" Visible="false">
             <script type="text/javascript">
                 setCookie('ss_refresh', '0', -10);
             </script>

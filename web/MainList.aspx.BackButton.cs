@@ -111,7 +111,7 @@ public partial class web_MainList : System.Web.UI.Page
         // below means the placeholder's script never renders, so the redirect itself expires it.
         if (Request.QueryString["screencode"] == "1000" || Request.QueryString["screencode"] == "1001" || String.IsNullOrEmpty(Request.QueryString["screencode"]))
         {
-            phRemvoeCookie.Visible = true;
+            phRemoveCookie.Visible = true;
             Response.Cookies["ss_refresh"].Path = Request.Path.Substring(0, Request.Path.LastIndexOf('/'));
             Response.Cookies["ss_refresh"].Expires = DateTime.Now.AddDays(-10);
         }

@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using DrariFen.Lib;
 
-public class web_MainList : Web_page1
+public class web_MainList : Web_LoggedInPage
 {
     protected HtmlAnchor linkBackPress;
     protected HtmlGenericControl dvBackBtn;
@@ -26,7 +26,7 @@ public class web_MainList : Web_page1
     protected PlaceHolder phDesign3;
     protected Label lblMsg;
     protected PlaceHolder phToast;
-    protected PlaceHolder phRemvoeCookie;
+    protected PlaceHolder phRemoveCookie;
     protected HtmlForm form1;
 
     public DataTable dtScreen = new DataTable();
@@ -38,7 +38,7 @@ public class web_MainList : Web_page1
             if (Request.Params["screencode"] == "s1")
             {
                 dvBackBtn.Visible = false;
-                phRemvoeCookie.Visible = true;
+                phRemoveCookie.Visible = true;
                 dvLogout.Visible = true;
             }
 

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using DrariFen.Lib;
-public partial class web_SalesInquiryDetailAddEdit : Web_page1
+public partial class web_SalesInquiryDetailAddEdit : Web_LoggedInPage
 {
     public DataTable dtScreen = new DataTable();
     protected void Page_Load(object sender, EventArgs e)
@@ -21,8 +21,8 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
                 string[] split     = loQS.Split(new Char[] { '-' });
                 if (split.Length == 6)
                 {
-                    string QuotationKey        = split[0] + "-" + split[1] + "-" + split[2] + "-" + split[3] + "-" + split[4];
-                    linkBackPress.HRef = "SalesInquiryItemList.aspx?screencode=q_sih_e&key=" + QuotationKey;
+                    string InquiryKey        = split[0] + "-" + split[1] + "-" + split[2] + "-" + split[3] + "-" + split[4];
+                    linkBackPress.HRef = "SalesInquiryItemList.aspx?screencode=q_sih_e&key=" + InquiryKey;
                 }         
             }
             else
@@ -287,13 +287,13 @@ public partial class web_SalesInquiryDetailAddEdit : Web_page1
 
         dtSalesItemData = (DataTable)Session["dtSalesItemData"] ?? new DataTable();
 
-        for (int vContactPerson = 0; vContactPerson < dtSalesItemData.Rows.Count; vContactPerson++)
+        for (int i = 0; i < dtSalesItemData.Rows.Count; i++)
         {
-            if(SalesItemCodeName == dtSalesItemData.Rows[vContactPerson]["SalesItemCodeName"].ToString())
+            if(SalesItemCodeName == dtSalesItemData.Rows[i]["SalesItemCodeName"].ToString())
             {
-                txtSalesItemCode.Text = dtSalesItemData.Rows[vContactPerson]["SalesItemCode"].ToString();
-                txtSalesItemName.Text = dtSalesItemData.Rows[vContactPerson]["SalesItemname"].ToString();
-                txtUOM.Text = dtSalesItemData.Rows[vContactPerson]["SUoM"].ToString();
+                txtSalesItemCode.Text = dtSalesItemData.Rows[i]["SalesItemCode"].ToString();
+                txtSalesItemName.Text = dtSalesItemData.Rows[i]["SalesItemname"].ToString();
+                txtUOM.Text = dtSalesItemData.Rows[i]["SUoM"].ToString();
             }
         }
     }

@@ -9,7 +9,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.Profile;
 
-public class web_SalesInquiryHeaderAddEdit : Web_page1, System.Web.SessionState.IRequiresSessionState
+public class web_SalesInquiryHeaderAddEdit : Web_LoggedInPage, System.Web.SessionState.IRequiresSessionState
 {
     public DataTable dtScreen = new DataTable();
     public string refScreen;

@@ -8,7 +8,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
-public partial class web_SalesInquiryItemList : Web_page1
+public partial class web_SalesInquiryItemList : Web_LoggedInPage
 {
     public DataTable dtScreen = new DataTable();
     

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 
-public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
+public class web_SalesQuotationDetailAddEdit : Web_LoggedInPage, IRequiresSessionState
 {
     protected HtmlAnchor linkBackPress;
     protected TextBox txtSearch;
@@ -38,8 +38,8 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
                 string[] strArr = SalesItemUpdateCode.Split('-');
                 if (strArr.Length == 6)
                 {
-                    string s1 = strArr[0] + "-" + strArr[1] + "-" + strArr[2] + "-" + strArr[3] + "-" + strArr[4];
-                    linkBackPress.HRef = "SalesQuotationItemList.aspx?screencode=q_sqh_e&key=" + HttpUtility.UrlEncode(s1);
+                    string QuotationKey = strArr[0] + "-" + strArr[1] + "-" + strArr[2] + "-" + strArr[3] + "-" + strArr[4];
+                    linkBackPress.HRef = "SalesQuotationItemList.aspx?screencode=q_sqh_e&key=" + HttpUtility.UrlEncode(QuotationKey);
                 }
             }
             else
@@ -184,15 +184,15 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
         string value = txtQuantity.Text;
         if (value == "" || value != "0.0")
         {
-            double dd = value != "" && double.TryParse(value, out double parsed) ? parsed : 0;
-            if (dd < 1)
+            double quantityCount = value != "" && double.TryParse(value, out double parsed) ? parsed : 0;
+            if (quantityCount < 1)
             {
-                dd = 0;
+                quantityCount = 0;
             }
             else {
-                dd = dd - 1;
+                quantityCount = quantityCount - 1;
             }
-            txtQuantity.Text = dd.ToString();
+            txtQuantity.Text = quantityCount.ToString();
         }
     }
     protected void btnPlus_Click(object sender, EventArgs e)
@@ -200,13 +200,13 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
         string value = txtQuantity.Text;
         if (value == "" || value == "0.0")
         {
-            double dd = value == "" ? 1 : Convert.ToDouble(value) + 1;
-            txtQuantity.Text = dd.ToString();
+            double quantityCount = value == "" ? 1 : Convert.ToDouble(value) + 1;
+            txtQuantity.Text = quantityCount.ToString();
         }
         else
         {
-            double dd = (double.TryParse(value, out double parsed) ? parsed : 0) + 1;
-            txtQuantity.Text = dd.ToString();
+            double quantityCount = (double.TryParse(value, out double parsed) ? parsed : 0) + 1;
+            txtQuantity.Text = quantityCount.ToString();
         }
     }
     #endregion
@@ -301,11 +301,11 @@ public class web_SalesQuotationDetailAddEdit : Web_page1, IRequiresSessionState
     //text changed
     protected void txtSalesItemCodeName_TextChanged(object sender, EventArgs e)
     {
-        string itemid = txtSalesItemCodeName.Text;
+        string SalesItemCodeName = txtSalesItemCodeName.Text;
         dtSalesItemData = (DataTable)Session["dtSalesItemData"] ?? new DataTable();
         for (int i = 0; i < dtSalesItemData.Rows.Count; i++)
         {
-            if (itemid == dtSalesItemData.Rows[i]["SalesItemCodeName"].ToString())
+            if (SalesItemCodeName == dtSalesItemData.Rows[i]["SalesItemCodeName"].ToString())
             {
                 txtSalesItemCode.Text = dtSalesItemData.Rows[i]["SalesItemCode"].ToString();
                 txtSalesItemName.Text = dtSalesItemData.Rows[i]["SalesItemname"].ToString();

@@ -8,7 +8,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
-public partial class web_SalesQuotationHeaderAddEdit : Web_page1
+public partial class web_SalesQuotationHeaderAddEdit : Web_LoggedInPage
 {
     public string refScreen;
     public DataTable dtScreen = new DataTable();
@@ -151,13 +151,13 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                     ddlSeries.DataTextField = "code";
                     ddlSeries.DataBind();
 
-                    DataTable dt2 = ds.Tables[3];
+                    DataTable dtSalesExec = ds.Tables[3];
                     
-                    Session["dtsalesExecutiveQuotation"] = dt2;
-                    DataTable dt4 = dt2.DefaultView.ToTable(false, "name", "code");
-                    dt4.Rows.Add("", "");
-                    dt4.DefaultView.Sort = "name";
-                    ddlSalesExecutive.DataSource = dt4;
+                    Session["dtsalesExecutiveQuotation"] = dtSalesExec;
+                    DataTable dtSalesExecList = dtSalesExec.DefaultView.ToTable(false, "name", "code");
+                    dtSalesExecList.Rows.Add("", "");
+                    dtSalesExecList.DefaultView.Sort = "name";
+                    ddlSalesExecutive.DataSource = dtSalesExecList;
                     ddlSalesExecutive.DataValueField = "code";
                     ddlSalesExecutive.DataTextField = "name";
                     ddlSalesExecutive.DataBind();
@@ -183,8 +183,8 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                         txtRemarks.Text = dt0.Rows[0]["Remark"].ToString();
                         txtDocumentStatus.Text = dt0.Rows[0]["DocStatus"].ToString();
                         string ValidDate = dt0.Rows[0]["ValidTo"].ToString();
-                        DateTime? ValiddDate = CommonUtility.StringToDateTime(ValidDate, "dd/MM/yyyy");
-                        ValidDate = ValiddDate.Value.ToString("dd/MM/yyyy");
+                        DateTime? validDate = CommonUtility.StringToDateTime(ValidDate, "dd/MM/yyyy");
+                        ValidDate = validDate.Value.ToString("dd/MM/yyyy");
                         if (ValidDate.Contains("-"))
                         {
                             ValidDate = ValidDate.Replace("-", @"/");
@@ -318,12 +318,12 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
 
                 DateTime ValidUptoDate = CommonUtility.StringToDateTime(txtValidUptoDate.Text, "dd/MM/yyyy").Value;
             
-                string ValiddDate = ValidUptoDate.ToString("dd/MM/yyyy");
+                string ValidDate = ValidUptoDate.ToString("dd/MM/yyyy");
                 DateTime deliveryDate = CommonUtility.StringToDateTime(txtDeliveryDate.Text, "dd/MM/yyyy").Value;
                 string deliDate = deliveryDate.ToString("dd/MM/yyyy");
                 string sQHeader = "";
 
-                sQHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + DocDt + "##--##" + txtContactPerson.Text + "##--##" + ddlSalesExecutive.SelectedValue + "##--##" + txtReference.Text + "##--##" + txtRemarks.Text + "##--##" + txtDocumentStatus.Text + "##--##" + txtCustomerCode.Text + "##--##" + ValiddDate + "##--##" + txtBasicValue.Text + "##--##" + txtDiscountPer.Text + "##--##" + txtSubject.Text + "##--##" + txtCurrency.Text + "##--##" + deliDate + "##--##" + txtTermsAndConditions.Text;
+                sQHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + DocDt + "##--##" + txtContactPerson.Text + "##--##" + ddlSalesExecutive.SelectedValue + "##--##" + txtReference.Text + "##--##" + txtRemarks.Text + "##--##" + txtDocumentStatus.Text + "##--##" + txtCustomerCode.Text + "##--##" + ValidDate + "##--##" + txtBasicValue.Text + "##--##" + txtDiscountPer.Text + "##--##" + txtSubject.Text + "##--##" + txtCurrency.Text + "##--##" + deliDate + "##--##" + txtTermsAndConditions.Text;
                 if (Session["SalesQuotationModelItem"] != null)
                 {
                     List<Web_SalesQuotationModelItem> SalesQuotationModelItem = new List<Web_SalesQuotationModelItem>();
@@ -371,7 +371,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
         if (sQHeader != "" && sQItemList != "")
         {
             string[] strSQH = sQHeader.Split(new string[] { "##--##" }, StringSplitOptions.None);
-            string[] sSQL = sQItemList.Split(new string[] { "##--##" }, StringSplitOptions.None);
+            string[] sQItems = sQItemList.Split(new string[] { "##--##" }, StringSplitOptions.None);
 
             int salesQuotationNo = 0;
 
@@ -384,7 +384,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
             if (dtScreenQSQH.Rows.Count == 1 && dtScreenQSQH.Rows[0]["DataQuery"].ToString() != "")
             {
 
-                string sSQHeaderMasertQuery = dtScreenQSQH.Rows[0]["DataQuery"].ToString();
+                string sQHeaderInsertQuery = dtScreenQSQH.Rows[0]["DataQuery"].ToString();
                 dParams = new List<SqlParameter>{
                     new SqlParameter("@Series", strSQH[0]),
                     new SqlParameter("@DocNo", strSQH[1]),
@@ -405,7 +405,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
 
                 SqlConnection con = new SqlConnection(DBHelper.GetConStr());
 
-                SqlCommand cmd = new SqlCommand(sSQHeaderMasertQuery, con);
+                SqlCommand cmd = new SqlCommand(sQHeaderInsertQuery, con);
                 cmd.Parameters.AddRange(dParams.ToArray());
 
                 DataTable dt = new DataTable();
@@ -432,20 +432,20 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                             if (dtScreenQSQI.Rows.Count == 1 && dtScreenQSQI.Rows[0]["DataQuery"].ToString() != "")
                             {
                                 int Line = 1;
-                                foreach (string item in sSQL)
+                                foreach (string item in sQItems)
                                 {
-                                    string[] drgDescriptionList = item.Split(new string[] { "#-#" }, StringSplitOptions.None);
-                                    string sSOItemMasertQuery = dtScreenQSQI.Rows[0]["DataQuery"].ToString();
+                                    string[] itemFields = item.Split(new string[] { "#-#" }, StringSplitOptions.None);
+                                    string sQItemInsertQuery = dtScreenQSQI.Rows[0]["DataQuery"].ToString();
                                     dParams = new List<SqlParameter>{
                                     new SqlParameter("@Series", strSQH[0]),
                                     new SqlParameter("@DocNo", salesQuotationNo),
                                     new SqlParameter("@Line", Line),
-                                    new SqlParameter("@SalesItemCode", drgDescriptionList[0]),
-                                    new SqlParameter("@Qty", drgDescriptionList[1]),
-                                    new SqlParameter("@Rate", drgDescriptionList[2]),
-                                    new SqlParameter("@ItemValue", drgDescriptionList[3]),
-                                    new SqlParameter("@UOM", drgDescriptionList[4]),
-                                    new SqlParameter("@Remark", drgDescriptionList[5]),
+                                    new SqlParameter("@SalesItemCode", itemFields[0]),
+                                    new SqlParameter("@Qty", itemFields[1]),
+                                    new SqlParameter("@Rate", itemFields[2]),
+                                    new SqlParameter("@ItemValue", itemFields[3]),
+                                    new SqlParameter("@UOM", itemFields[4]),
+                                    new SqlParameter("@Remark", itemFields[5]),
                                     new SqlParameter("@Currency", strSQH[13]),
 
                                         new SqlParameter("@changelog", changelog),
@@ -453,7 +453,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_page1
                                         new SqlParameter("@DelDate", strSQH[14])
                                 };
 
-                                    cmd = new SqlCommand(sSOItemMasertQuery, con);
+                                    cmd = new SqlCommand(sQItemInsertQuery, con);
                                     cmd.Parameters.AddRange(dParams.ToArray());
                                     cmd.Transaction = transaction;
                                     cmd.ExecuteNonQuery();

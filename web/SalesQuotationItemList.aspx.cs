@@ -6,7 +6,7 @@ using System.Web.SessionState;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
-public class web_SalesQuotationItemList : Web_page1, IRequiresSessionState
+public class web_SalesQuotationItemList : Web_LoggedInPage, IRequiresSessionState
 {
     protected HtmlAnchor linkBackPress;
     protected TextBox txtSearch;

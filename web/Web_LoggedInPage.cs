@@ -4,7 +4,7 @@ using System.Web.Security;
 
 // Base of the logged-in web pages: unless the usercode cookie that Login sets names the user of the
 // ticket in its password cookie, the user goes to Login.
-public class Web_page1 : System.Web.UI.Page
+public class Web_LoggedInPage : System.Web.UI.Page
 {
     protected override void OnInit(EventArgs e)
     {
