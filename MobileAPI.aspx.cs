@@ -20,8 +20,6 @@ public partial class MobileAPI : System.Web.UI.Page
     {
         try
         {
-            string method = Request.Params["method"];
-
             if (Request.Params["method"]!=null && Request.Params["usercode"] != null && Request.Params["password"] != null)
             {
                 string usercode = Request.Params["usercode"];

@@ -64,8 +64,6 @@ public partial class ScreenDetail : System.Web.UI.Page
                 new SqlParameter("@Approval", txtApproval.Text)
             };
 
-            SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr());
-            SqlCommand cmd = new SqlCommand(insSql, sqlConnection);
             DBHelper.ExecuteSqlNonQuery(insSql, false, sqlParameters);
         }
         else
@@ -88,8 +86,6 @@ public partial class ScreenDetail : System.Web.UI.Page
                 new SqlParameter("@Approval", txtApproval.Text)
             };
 
-            SqlConnection sqlConnection = new SqlConnection(DBHelper.GetConStr());
-            SqlCommand cmd = new SqlCommand(updSql, sqlConnection);
             DBHelper.ExecuteSqlNonQuery(updSql, false, sqlParameters);
         }
         Response.Redirect("ScreenMaster.aspx");

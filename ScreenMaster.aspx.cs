@@ -20,7 +20,7 @@ public partial class ScreenMaster : System.Web.UI.Page
         {
             Session["admincode"] = Request.QueryString["admincode"];
         }
-        if (Convert.ToString(Session["admincode"]) != @System.Configuration.ConfigurationManager.AppSettings["admincode"])
+        if (Convert.ToString(Session["admincode"]) != ConfigurationManager.AppSettings["admincode"])
         {
             Response.Redirect("Index.aspx");
         }

@@ -44,7 +44,6 @@ public partial class tryjson : System.Web.UI.Page
                 }
 
                 System.Web.Script.Serialization.JavaScriptSerializer jsSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                jsSerializer.Serialize(table);
                 //Convert to JSON
                 lblJson.Text = jsSerializer.Serialize(table);
             }

@@ -31,13 +31,9 @@ public partial class web_ClientVisit : Web_LoggedInPage
             }
 
 
-            List<Web_SalesInquiryModelItem> listNew = new List<Web_SalesInquiryModelItem>();
-            List<Web_SalesInquiryModelItem> list1 = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
-
             if (Session["SalesInquiryModel"] != null)
             {
-                Web_SalesInquiryModel webobj = new Web_SalesInquiryModel();
-                webobj = (Web_SalesInquiryModel)Session["SalesInquiryModel"];
+                Web_SalesInquiryModel webobj = (Web_SalesInquiryModel)Session["SalesInquiryModel"];
                 txtCustomerCode.Text = webobj.CustomerCode;
                 ddlSeries.SelectedValue = webobj.Series;
                 txtDocNo.Text = webobj.DocNo;
@@ -84,15 +80,11 @@ public partial class web_ClientVisit : Web_LoggedInPage
                     }
                 }
 
-                DataSet ds;
-                ds = new DataSet();
+                DataSet ds = new DataSet();
 
                 if (dtScreen.Rows[0]["DataQuery"].ToString() != "")
                 {
                     String DataQuery = dtScreen.Rows[0]["DataQuery"].ToString();
-
-                    string[] values = DataQuery.Split(';');
-
 
 
                     List<SqlParameter> ScreenParam2 = new List<SqlParameter>() { 
@@ -124,10 +116,8 @@ public partial class web_ClientVisit : Web_LoggedInPage
 
                     Session["DTCUSTOMER"] = dtCustomer;
 
-                    DataTable Serie = new DataTable();
-
                     DataTable Seriebind = ds.Tables[2];
-                    Serie = Seriebind.DefaultView.ToTable(false, "code");
+                    DataTable Serie = Seriebind.DefaultView.ToTable(false, "code");
 
                     Serie.Rows.Add("");
 
@@ -142,8 +132,7 @@ public partial class web_ClientVisit : Web_LoggedInPage
 
                     Session["DTSALESEXECUTIVE"] = SalesExecDT;
 
-                    DataTable SalesExec = new DataTable();
-                    SalesExec = SalesExecDT.DefaultView.ToTable(false, "name", "code");
+                    DataTable SalesExec = SalesExecDT.DefaultView.ToTable(false, "name", "code");
 
                     SalesExec.Rows.Add("", "");
 
@@ -154,8 +143,7 @@ public partial class web_ClientVisit : Web_LoggedInPage
                     ddlSalesExecutive.DataTextField = "name";
                     ddlSalesExecutive.DataBind();
      
-                    DataTable PurpVisit = new DataTable();
-                    PurpVisit = ds.Tables[4].DefaultView.ToTable(false, "name");
+                    DataTable PurpVisit = ds.Tables[4].DefaultView.ToTable(false, "name");
 
                     PurpVisit.Rows.Add("");
 
@@ -233,8 +221,7 @@ public partial class web_ClientVisit : Web_LoggedInPage
         string VisDate = dateTime.Value.ToString("dd/MM/yyyy");
 
 
-        string CVHeader = null;
-        CVHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + VisDate + "##--##" + ddlVisitType.SelectedValue + "##--##"
+        string CVHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + VisDate + "##--##" + ddlVisitType.SelectedValue + "##--##"
                                               + txtCustomerCode.Text + "##--##" + txtCustomerName.Text + "##--##" 
                                               + txtCurrency.Text + "##--##" + txtContactPerson.Text
                                               + "##--##" + ddlSalesExecutive.SelectedValue + "##--##"+ ddlSalesExecutive.SelectedItem.Text + "##--##" + txtReference.Text + "##--##" 
@@ -370,8 +357,6 @@ public partial class web_ClientVisit : Web_LoggedInPage
     {
         string txtCustCheck = txtCustomer.Text;
         dtCustomer = (DataTable)Session["DTCUSTOMER"] ?? new DataTable();
-
-        DataTable SalesExecDT = (DataTable)Session["DTSALESEXECUTIVE"];
 
         for (var i = 0; i < dtCustomer.Rows.Count; i++)
         {

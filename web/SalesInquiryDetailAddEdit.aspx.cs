@@ -99,9 +99,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_LoggedInPage
                 {
                     if (itemCode == itemModelitems[z].SalesItemCode)
                     {
-                        Web_SalesInquiryModelItem itemMode = new Web_SalesInquiryModelItem();
-
-                        itemMode = itemModelitems[z];
+                        Web_SalesInquiryModelItem itemMode = itemModelitems[z];
                         
                         itemMode.SalesItemCodeName = txtSalesItemCodeName.Text;
                         itemMode.SalesItemCode = txtSalesItemCode.Text;
@@ -133,10 +131,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_LoggedInPage
     }
     protected void btnDelete_Click(object sender, EventArgs e)
     { 
-        Web_SalesInquiryModelItem itemmoildetail = new Web_SalesInquiryModelItem();
-        
-        List<Web_SalesInquiryModelItem> SalesInquiryModelItem = new List<Web_SalesInquiryModelItem>();
-        SalesInquiryModelItem = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"] ?? new List<Web_SalesInquiryModelItem>();
+        List<Web_SalesInquiryModelItem> SalesInquiryModelItem = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"] ?? new List<Web_SalesInquiryModelItem>();
         
         for (int z = 0; z < SalesInquiryModelItem.Count; z++) 
         {
@@ -223,7 +218,6 @@ public partial class web_SalesInquiryDetailAddEdit : Web_LoggedInPage
                 if (dtScreen.Rows[0]["DataQuery"].ToString() != "")
                 {
                     string q = dtScreen.Rows[0]["DataQuery"].ToString();
-                    string[] sqls = q.Split(new Char[] { ';' });
                     prms = new List<SqlParameter>(){
                     new SqlParameter("@key",Request.Params["key"]),
                     new SqlParameter("@usercode",Request.Cookies["usercode"].Value)
@@ -250,8 +244,7 @@ public partial class web_SalesInquiryDetailAddEdit : Web_LoggedInPage
 
                     if(Session["SalesInquiryModelItem"] != null)
                     {
-                        List<Web_SalesInquiryModelItem> SalesInquiryModelItem = new List<Web_SalesInquiryModelItem>();
-                        SalesInquiryModelItem =(List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
+                        List<Web_SalesInquiryModelItem> SalesInquiryModelItem = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
                         for (int z = 0; z < SalesInquiryModelItem.Count; z++) 
                         {
                             if( Request.QueryString["key"] == SalesInquiryModelItem[z].pk)

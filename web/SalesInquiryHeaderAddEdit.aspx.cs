@@ -51,8 +51,7 @@ public class web_SalesInquiryHeaderAddEdit : Web_LoggedInPage, System.Web.Sessio
             {
                 getScreenData();
             }
-            List<Web_SalesInquiryModelItem> objsalesinquiryitem = new List<Web_SalesInquiryModelItem>();
-            objsalesinquiryitem =(List<Web_SalesInquiryModelItem>) Session["SalesInquiryModelItem"];
+            List<Web_SalesInquiryModelItem> objsalesinquiryitem = (List<Web_SalesInquiryModelItem>) Session["SalesInquiryModelItem"];
             String label = "";
             if (objsalesinquiryitem != null)
             {
@@ -72,8 +71,7 @@ public class web_SalesInquiryHeaderAddEdit : Web_LoggedInPage, System.Web.Sessio
            btnItems.Text = label;
             if (Session["SalesInquiryModel"] != null)
             {
-                Web_SalesInquiryModel objsalesinquiryheader = new Web_SalesInquiryModel();
-                objsalesinquiryheader =(Web_SalesInquiryModel)Session["SalesInquiryModel"];
+                Web_SalesInquiryModel objsalesinquiryheader = (Web_SalesInquiryModel)Session["SalesInquiryModel"];
                 txtCustomerCode.Text = objsalesinquiryheader.CustomerCode;
                 ddlSeries.SelectedValue = objsalesinquiryheader.Series;
                 txtDocNo.Text = objsalesinquiryheader.DocNo;
@@ -126,7 +124,6 @@ public class web_SalesInquiryHeaderAddEdit : Web_LoggedInPage, System.Web.Sessio
                 {
 
                     string query = dtScreen.Rows[0]["DataQuery"].ToString();
-                    query.Split(';');
                     List<SqlParameter> MasterParameter = new List<SqlParameter>()
                     {
                          new SqlParameter("@key",Request.Params["key"]),
@@ -279,14 +276,12 @@ public class web_SalesInquiryHeaderAddEdit : Web_LoggedInPage, System.Web.Sessio
             return;
         }
         string dt = DocFrmtdt.Value.ToString("dd/MM/yyyy");
-        String SalesInquiryHeader = "";
-        SalesInquiryHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + dt + "##--##" + txtContactPerson.Text + "##--##" + ddlSalesExecutive.SelectedValue + "##--##" + txtReference.Text + "##--##" + ddlSourceInquiry.SelectedValue + "##--##" + txtRemarks.Text + "##--##" + txtDocumentStatus.Text + "##--##" + txtCustomerCode.Text + "##--##" + txtCurrency.Text;
+        String SalesInquiryHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + dt + "##--##" + txtContactPerson.Text + "##--##" + ddlSalesExecutive.SelectedValue + "##--##" + txtReference.Text + "##--##" + ddlSourceInquiry.SelectedValue + "##--##" + txtRemarks.Text + "##--##" + txtDocumentStatus.Text + "##--##" + txtCustomerCode.Text + "##--##" + txtCurrency.Text;
         
         if (Session["SalesInquiryModelItem"] != null)
         {
 
-        List<Web_SalesInquiryModelItem> objSalesInquiryItem = new List<Web_SalesInquiryModelItem>();
-            objSalesInquiryItem =(List<Web_SalesInquiryModelItem>) Session["SalesInquiryModelItem"];
+        List<Web_SalesInquiryModelItem> objSalesInquiryItem = (List<Web_SalesInquiryModelItem>) Session["SalesInquiryModelItem"];
             if (objSalesInquiryItem.Count > 0)
             {
                 String SalesInquiryItem = "";
@@ -466,7 +461,6 @@ public class web_SalesInquiryHeaderAddEdit : Web_LoggedInPage, System.Web.Sessio
     {
         string cust = txtCustomer.Text;
         dtCustomer = (DataTable)Session["DTCUSTOMER"] ?? new DataTable();
-        DataTable dtslexe = (DataTable)Session["DTSALESEXECUTIVE"];
         for (int i = 0; i < dtCustomer.Rows.Count; i++)
         {
             if (cust == dtCustomer.Rows[i]["CustomerNameCode"].ToString())

@@ -16,8 +16,7 @@ public partial class web_SalesInquiryItemList : Web_LoggedInPage
     {
         linkBackPress.HRef = "SalesInquiryHeaderAddEdit.aspx?screencode=q_sih_e&key=" + Request.Params["key"];
         
-        List<Web_SalesInquiryModelItem> list1 = new List<Web_SalesInquiryModelItem>();
-        list1 = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
+        List<Web_SalesInquiryModelItem> list1 = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
 
         DataTable dtd = new DataTable();
         dtd.Columns.Add("SalesItemCodeName", typeof(string));

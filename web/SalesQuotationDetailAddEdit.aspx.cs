@@ -56,8 +56,7 @@ public class web_SalesQuotationDetailAddEdit : Web_LoggedInPage, IRequiresSessio
     //delete the record
     protected void btnDelete_Click(object sender, EventArgs e)
     {
-        List<Web_SalesQuotationModelItem> ListQuoItem = new List<Web_SalesQuotationModelItem>();
-        ListQuoItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
+        List<Web_SalesQuotationModelItem> ListQuoItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
         Web_SalesQuotationModel smodel = (Web_SalesQuotationModel)Session["SalesQuotationModel"];
         float Itemvalue = CommonUtility.StringToFloatDefault(smodel.BasicValue);
         Itemvalue = Itemvalue - CommonUtility.StringToFloatDefault(ListQuoItem.Where(item => item.SalesItemCode == txtSalesItemCode.Text).Select(item => item.ItemValue).FirstOrDefault());
@@ -143,8 +142,7 @@ public class web_SalesQuotationDetailAddEdit : Web_LoggedInPage, IRequiresSessio
                 {
                     if (ItemID == ListQuoItem[i].SalesItemCode)
                     {
-                        Web_SalesQuotationModelItem smodel = new Web_SalesQuotationModelItem();
-                        smodel = ListQuoItem[i];
+                        Web_SalesQuotationModelItem smodel = ListQuoItem[i];
                         smodel.SalesItemCodeName = txtSalesItemCodeName.Text;
                         smodel.SalesItemCode = txtSalesItemCode.Text;
                         smodel.SalesItemName = txtSalesItemName.Text;
@@ -240,10 +238,7 @@ public class web_SalesQuotationDetailAddEdit : Web_LoggedInPage, IRequiresSessio
                 DataSet ds = new System.Data.DataSet();
                 if (dtScreen.Rows[0]["DataQuery"].ToString() != "")
                 {
-                    string[] queryList = null;
-                    char[] splitter = { ';' };
                     string qry = dtScreen.Rows[0]["DataQuery"].ToString();
-                    queryList = qry.Split(splitter);
                     List<System.Data.SqlClient.SqlParameter> parm2 = new List<System.Data.SqlClient.SqlParameter>()
                     {
                         new System.Data.SqlClient.SqlParameter("@key",Request.Params["key"]),
@@ -269,9 +264,7 @@ public class web_SalesQuotationDetailAddEdit : Web_LoggedInPage, IRequiresSessio
 
                     if (Session["SalesQuotationModelItem"] != null)
                     {
-                        Web_SalesQuotationModelItem sitem = new Web_SalesQuotationModelItem();
-                        List<Web_SalesQuotationModelItem> ListQuoItem = new List<Web_SalesQuotationModelItem>();
-                        ListQuoItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
+                        List<Web_SalesQuotationModelItem> ListQuoItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
                         for (int i = 0; i < ListQuoItem.Count; i++)
                         {
                             if (Request.QueryString["key"] == ListQuoItem[i].pk)

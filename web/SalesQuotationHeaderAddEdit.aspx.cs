@@ -26,8 +26,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_LoggedInPage
                 getScreenData();
             }
 
-            List<Web_SalesQuotationModelItem> SalesQuotationModelItem = new List<Web_SalesQuotationModelItem>();
-            SalesQuotationModelItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
+            List<Web_SalesQuotationModelItem> SalesQuotationModelItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
             string Items = "";
             if (SalesQuotationModelItem != null)
             {
@@ -47,8 +46,7 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_LoggedInPage
             btnItems.Text = Items;
             if (Session["SalesQuotationModel"] != null)
             {
-                Web_SalesQuotationModel m = new Web_SalesQuotationModel();
-                m = (Web_SalesQuotationModel)Session["SalesQuotationModel"];
+                Web_SalesQuotationModel m = (Web_SalesQuotationModel)Session["SalesQuotationModel"];
                 txtCustomer.Text = m.Customer;
                 txtCustomerCode.Text = m.CustomerCode;
                 ddlSeries.SelectedValue = m.Series;
@@ -134,7 +132,6 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_LoggedInPage
 
                     DataTable dt0 = ds.Tables[0];
                     dtCustomer = ds.Tables[1];
-                    string customer = dtCustomer.Rows[0]["CustomerNameCode"].ToString();
                     finFromDt = dtCustomer.Rows[0]["FinFromDt"].ToString();
                     finToDt = dtCustomer.Rows[0]["FinToDt"].ToString();
                     Session["FinFromDt"] = dtCustomer.Rows[0]["FinFromDt"].ToString();
@@ -248,7 +245,6 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_LoggedInPage
     {
         string customerTxt = txtCustomer.Text;
         dtCustomer = (DataTable)Session["dtCustomerQuotation"] ?? new DataTable();
-        DataTable dtsalesExecutiveQuotation = (DataTable)Session["dtsalesExecutiveQuotation"];
         for (int i = 0; i < dtCustomer.Rows.Count; i++)
         {
             if (customerTxt == dtCustomer.Rows[i]["CustomerNameCode"].ToString())
@@ -321,13 +317,10 @@ public partial class web_SalesQuotationHeaderAddEdit : Web_LoggedInPage
                 string ValidDate = ValidUptoDate.ToString("dd/MM/yyyy");
                 DateTime deliveryDate = CommonUtility.StringToDateTime(txtDeliveryDate.Text, "dd/MM/yyyy").Value;
                 string deliDate = deliveryDate.ToString("dd/MM/yyyy");
-                string sQHeader = "";
-
-                sQHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + DocDt + "##--##" + txtContactPerson.Text + "##--##" + ddlSalesExecutive.SelectedValue + "##--##" + txtReference.Text + "##--##" + txtRemarks.Text + "##--##" + txtDocumentStatus.Text + "##--##" + txtCustomerCode.Text + "##--##" + ValidDate + "##--##" + txtBasicValue.Text + "##--##" + txtDiscountPer.Text + "##--##" + txtSubject.Text + "##--##" + txtCurrency.Text + "##--##" + deliDate + "##--##" + txtTermsAndConditions.Text;
+                string sQHeader = ddlSeries.SelectedValue + "##--##" + txtDocNo.Text + "##--##" + DocDt + "##--##" + txtContactPerson.Text + "##--##" + ddlSalesExecutive.SelectedValue + "##--##" + txtReference.Text + "##--##" + txtRemarks.Text + "##--##" + txtDocumentStatus.Text + "##--##" + txtCustomerCode.Text + "##--##" + ValidDate + "##--##" + txtBasicValue.Text + "##--##" + txtDiscountPer.Text + "##--##" + txtSubject.Text + "##--##" + txtCurrency.Text + "##--##" + deliDate + "##--##" + txtTermsAndConditions.Text;
                 if (Session["SalesQuotationModelItem"] != null)
                 {
-                    List<Web_SalesQuotationModelItem> SalesQuotationModelItem = new List<Web_SalesQuotationModelItem>();
-                    SalesQuotationModelItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
+                    List<Web_SalesQuotationModelItem> SalesQuotationModelItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
                     if (SalesQuotationModelItem.Count > 0)
                     {
                         string saleQuotationItemList = "";

@@ -19,8 +19,7 @@ public class web_SalesQuotationItemList : Web_LoggedInPage, IRequiresSessionStat
     protected void Page_Load(object sender, EventArgs e)
     {
         linkBackPress.HRef = "SalesQuotationHeaderAddEdit.aspx?screencode=q_sqh_e&key=" + HttpUtility.UrlEncode(Request.Params["key"]);
-        List<Web_SalesQuotationModelItem> ListQuoItem = new List<Web_SalesQuotationModelItem>();
-        ListQuoItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
+        List<Web_SalesQuotationModelItem> ListQuoItem = (List<Web_SalesQuotationModelItem>)Session["SalesQuotationModelItem"];
         DataTable dt = new DataTable();
         dt.Columns.Add("SalesItemCodeName", typeof(string));
         dt.Columns.Add("SalesItemCode", typeof(string));
