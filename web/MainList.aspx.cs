@@ -114,8 +114,6 @@ public class web_MainList : Web_LoggedInPage
                         Session.Remove("SalesQuotationModel");
                         Session.Remove("dtCustomerQuotation");
                         Session.Remove("dtsalesExecutiveQuotation");
-                        Session.Remove("SalesInquiryModelItem");
-                        Session.Remove("SalesInquiryModel");
                         Session.Remove("DTCUSTOMER");
                         Session.Remove("DTSALESEXECUTIVE");
 

@@ -16,7 +16,7 @@ public partial class web_SalesInquiryItemList : Web_LoggedInPage
     {
         linkBackPress.HRef = "SalesInquiryHeaderAddEdit.aspx?screencode=q_sih_e&key=" + Request.Params["key"];
         
-        List<Web_SalesInquiryModelItem> list1 = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
+        List<Web_SalesInquiryModelItem> SalesInquiryModelItem = (List<Web_SalesInquiryModelItem>)Session["SalesInquiryModelItem"];
 
         DataTable dtd = new DataTable();
         dtd.Columns.Add("SalesItemCodeName", typeof(string));
@@ -31,11 +31,11 @@ public partial class web_SalesInquiryItemList : Web_LoggedInPage
         dtd.Columns.Add("Remarks", typeof(string));
 
         
-        if (list1 != null)
+        if (SalesInquiryModelItem != null)
         {
-            for (var i = 0; i < list1.Count; i++)
+            for (var i = 0; i < SalesInquiryModelItem.Count; i++)
             {
-                dtd.Rows.Add(list1[i].SalesItemCodeName, list1[i].SalesItemCode, list1[i].SalesItemName, list1[i].key, list1[i].pk, list1[i].reference, list1[i].Quantity, list1[i].UOM, list1[i].Action, list1[i].Remarks);
+                dtd.Rows.Add(SalesInquiryModelItem[i].SalesItemCodeName, SalesInquiryModelItem[i].SalesItemCode, SalesInquiryModelItem[i].SalesItemName, SalesInquiryModelItem[i].key, SalesInquiryModelItem[i].pk, SalesInquiryModelItem[i].reference, SalesInquiryModelItem[i].Quantity, SalesInquiryModelItem[i].UOM, SalesInquiryModelItem[i].Action, SalesInquiryModelItem[i].Remarks);
                 dtd.AcceptChanges();
             }
 
